@@ -1,0 +1,6 @@
+using UnityEngine;
+
+public class SaveDataImage : MonoBehaviour
+{
+    public Sprite[] sprite;
+}

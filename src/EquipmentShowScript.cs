@@ -1,0 +1,14 @@
+using UnityEngine;
+
+public class EquipmentShowScript : MonoBehaviour
+{
+    void Start()
+    {
+
+    }
+
+    void Update()
+    {
+
+    }
+}

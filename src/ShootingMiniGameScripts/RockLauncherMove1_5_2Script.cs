@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class RockLauncherMove1_5_2Script : MonoBehaviour
+{
+	private void Start()
+	{
+	}
+
+	private void Update()
+	{
+		base.transform.position = new Vector3(base.transform.position.x + 1f * Time.deltaTime, base.transform.position.y, base.transform.position.z);
+		if (base.transform.position.x >= 124f)
+		{
+			base.transform.position = new Vector3(base.transform.position.x - 64f, base.transform.position.y, base.transform.position.z);
+		}
+	}
+}
