@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using UnityEngine;
-using LitJson;
 using UnityEngine.SceneManagement;
 using UnityEngine.UI;
 using DG.Tweening;

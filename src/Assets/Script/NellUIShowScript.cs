@@ -1,4 +1,4 @@
-using GARLEREL.Common.Foundation.Utility;
+using MIAS.Common.Foundation.Utility;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -123,7 +123,7 @@ public class NellUIShowScript : MonoBehaviour
     }
     void DataRead()
     {
-        GameSaveData gameSaveData = JsonUtility.FromJson<GameSaveData>(General.Decrypt(System.IO.File.ReadAllText(JsonPath).Replace("\n", ""), "ENCRYPTION_KEY_PLACEHOLDER"));
+        GameSaveData gameSaveData = JsonUtility.FromJson<GameSaveData>(General.Decrypt(System.IO.File.ReadAllText(JsonPath).Replace("\n", ""), "SAVE_KEY_PLACEHOLDER"));
         clotherGroup = gameSaveData.nellClotherGroup;
         clotherNumber = gameSaveData.nellClotherNumber;
         faceShapeGroup = gameSaveData.nellFaceGroup;

@@ -1,0 +1,110 @@
+// Stand-in for Unity's built-in components: AudioSource (plays for its clip's length, no sound output),
+// Animator (parameters and current state advancing with time, 1 s a state), renderers, and the asset
+// types as named blank placeholders. Not Unity's code.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public class Texture2D : Object
+    {
+        public int width { get; }
+        public int height { get; }
+        public Texture2D(int width, int height) { this.width = width; this.height = height; }
+    }
+
+    public class Sprite : Object
+    {
+        public Texture2D texture { get; private set; }
+        public Rect rect { get; private set; }
+
+        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) => new Sprite { texture = texture, rect = rect, name = texture.name };
+    }
+
+    public class AudioClip : Object
+    {
+        public float length { get; private set; }
+
+        public static AudioClip Create(string name, int lengthSamples, int channels, int frequency, bool stream)
+            => new AudioClip { name = name, length = (float)lengthSamples / frequency };
+    }
+
+    public class AudioSource : Behaviour, ITicking
+    {
+        public AudioClip clip;
+        public float volume = 1f;
+        public float pitch = 1f;
+        public bool mute, loop;
+        float playedTime;
+        bool playing, paused;
+
+        public bool isPlaying => playing && !paused;
+
+        public void Play()
+        {
+            playing = clip != null;
+            paused = false;
+            playedTime = 0;
+        }
+
+        public void Stop() => playing = paused = false;
+
+        public void Pause() => paused = playing;
+
+        public void UnPause() => paused = false;
+
+        void ITicking.Tick()
+        {
+            if (!isPlaying) return;
+            playedTime += Time.deltaTime * pitch;
+            if (playedTime >= clip.length)
+            {
+                if (loop) playedTime -= clip.length;
+                else playing = false;
+            }
+        }
+    }
+
+    public enum AnimatorUpdateMode { Normal, AnimatePhysics, UnscaledTime }
+
+    public struct AnimatorStateInfo
+    {
+        internal string state;
+        public float normalizedTime { get; internal set; }
+        public float length => 1f;
+        public bool IsName(string name) => name == state || name == "Base Layer." + state;
+    }
+
+    public class Animator : Behaviour, ITicking
+    {
+        string state = "";
+        float stateTime;
+        public float speed = 1f;
+        public AnimatorUpdateMode updateMode;
+
+        public void Play(string stateName) => Play(stateName, -1, 0f);
+
+        public void Play(string stateName, int layer) => Play(stateName, layer, 0f);
+
+        public void Play(string stateName, int layer, float normalizedTime)
+        {
+            state = stateName;
+            stateTime = normalizedTime;
+        }
+
+        public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) => new AnimatorStateInfo { state = state, normalizedTime = stateTime };
+
+        void ITicking.Tick() => stateTime += (updateMode == AnimatorUpdateMode.UnscaledTime ? Time.unscaledDeltaTime : Time.deltaTime) * speed;
+    }
+
+    public class Renderer : Component
+    {
+        public bool enabled = true;
+    }
+
+    public class SpriteRenderer : Renderer
+    {
+        public Sprite sprite;
+        public Color color = Color.white;
+        public bool flipX, flipY;
+    }
+}
