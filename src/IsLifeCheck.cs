@@ -1,10 +1,5 @@
 using UnityEngine;
-using UnityEngine.PlayerLoop;
-using static UnityEngine.GraphicsBuffer;
-using static UnityEngine.Rendering.DebugUI;
-using UnityEngine.Rendering;
 using UnityEngine.SceneManagement;
-using LitJson;
 
 public class IsLifeCheck : MonoBehaviour
 {

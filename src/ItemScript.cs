@@ -66,8 +66,8 @@ public class ItemScript : MonoBehaviour
             {
                 if (collision.transform.name == "KeyMouse")
                 {
-                    GetComponent<MouseEatScript>().count = 0;
-                    GetComponent<MouseScript>().isFat = false;
+                    collision.GetComponent<MouseEatScript>().count = 0;
+                    collision.GetComponent<MouseScript>().isFat = false;
                     Destroy(transform.parent.gameObject);
                 }
             }

@@ -2,6 +2,7 @@
 // Animator (parameters and current state advancing with time, 1 s a state), renderers, and the asset
 // types as named blank placeholders. Not Unity's code.
 using System.Collections.Generic;
+using System.Linq;
 
 namespace UnityEngine
 {
@@ -106,5 +107,40 @@ namespace UnityEngine
         public Sprite sprite;
         public Color color = Color.white;
         public bool flipX, flipY;
+        public int sortingOrder;
+    }
+}
+
+namespace UnityEngine
+{
+    public class ScriptableObject : Object
+    {
+        public static T CreateInstance<T>() where T : ScriptableObject, new() => new T();
+    }
+
+    [System.AttributeUsage(System.AttributeTargets.Class)]
+    public sealed class CreateAssetMenuAttribute : System.Attribute
+    {
+        public string menuName { get; set; }
+    }
+
+    public class Collider : Component { }
+}
+
+namespace UnityEngine
+{
+    // 正交相机：屏幕坐标与世界坐标按 orthographicSize 与 Screen 大小换算。
+    public class Camera : Behaviour
+    {
+        public float orthographicSize = 5f;
+
+        public static Camera main => Object.FindObjectsOfType<Camera>().FirstOrDefault(c => c.tag == "MainCamera");
+
+        public Vector3 ScreenToWorldPoint(Vector3 position)
+        {
+            float unitsPerPixel = orthographicSize * 2 / Screen.height;
+            Vector3 p = transform.position;
+            return new Vector3(p.x + (position.x - Screen.width / 2f) * unitsPerPixel, p.y + (position.y - Screen.height / 2f) * unitsPerPixel, position.z);
+        }
     }
 }

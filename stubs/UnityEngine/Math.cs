@@ -91,6 +91,12 @@ namespace UnityEngine
 
         public static Quaternion Euler(Vector3 e) => Euler(e.x, e.y, e.z);
 
+        public static Quaternion AngleAxis(float angle, Vector3 axis)
+        {
+            Vector3 a = axis.normalized;
+            return Axis(angle, a.x, a.y, a.z);
+        }
+
         static Quaternion Axis(float deg, float ax, float ay, float az)
         {
             float h = deg * Mathf.Deg2Rad / 2, s = (float)Math.Sin(h);
@@ -132,6 +138,7 @@ namespace UnityEngine
         public static Color white => new Color(1, 1, 1, 1);
         public static Color black => new Color(0, 0, 0, 1);
         public static Color red => new Color(1, 0, 0, 1);
+        public static Color green => new Color(0, 1, 0, 1);
         public static Color clear => new Color(0, 0, 0, 0);
         public static Color Lerp(Color x, Color y, float t)
         {

@@ -62,11 +62,15 @@ namespace UnityEngine
     public static class Input
     {
         internal static readonly HashSet<KeyCode> held = new HashSet<KeyCode>(), down = new HashSet<KeyCode>(), up = new HashSet<KeyCode>();
+        internal static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
+        internal static readonly HashSet<int> mouseDown = new HashSet<int>();
+        public static Vector3 mousePosition { get; internal set; }
         internal static readonly HashSet<KeyCode> pressed = new HashSet<KeyCode>(), released = new HashSet<KeyCode>();
 
         internal static void Reset()
         {
-            held.Clear(); down.Clear(); up.Clear(); pressed.Clear(); released.Clear();
+            held.Clear(); down.Clear(); up.Clear(); pressed.Clear(); released.Clear(); axes.Clear(); mouseDown.Clear();
+            mousePosition = Vector3.zero;
         }
 
         internal static void BeginFrame()
@@ -77,12 +81,14 @@ namespace UnityEngine
 
         internal static void EndFrame()
         {
-            down.Clear(); up.Clear();
+            down.Clear(); up.Clear(); mouseDown.Clear();
         }
 
         public static bool GetKey(KeyCode key) => held.Contains(key);
         public static bool GetKeyDown(KeyCode key) => down.Contains(key);
         public static bool GetKeyUp(KeyCode key) => up.Contains(key);
+        public static float GetAxis(string axisName) => axes.TryGetValue(axisName, out var v) ? v : 0f;
+        public static bool GetMouseButtonDown(int button) => mouseDown.Contains(button);
     }
 
     public static class PlayerPrefs
@@ -141,6 +147,7 @@ namespace UnityEngine
     public static class Debug
     {
         public static void Log(object message) => Console.WriteLine(message);
+        public static void DrawRay(Vector3 start, Vector3 dir, Color color) { }
         public static void LogWarning(object message) => Console.WriteLine("Warning: " + message);
         public static void LogError(object message) => Console.WriteLine("Error: " + message);
         public static void LogException(Exception exception) => Console.WriteLine("Exception: " + exception);
@@ -193,5 +200,21 @@ namespace UnityEngine
             foreach (var f in Fields(value.GetType())) o[f.Name] = Write(f.GetValue(value));
             return o;
         }
+    }
+}
+
+namespace UnityEngine
+{
+    public static class Random
+    {
+        static System.Random rng = new System.Random();
+
+        public static void InitState(int seed) => rng = new System.Random(seed);
+
+        public static float value => (float)rng.NextDouble();
+
+        public static float Range(float minInclusive, float maxInclusive) => minInclusive + (maxInclusive - minInclusive) * (float)rng.NextDouble();
+
+        public static int Range(int minInclusive, int maxExclusive) => maxExclusive <= minInclusive ? minInclusive : rng.Next(minInclusive, maxExclusive);
     }
 }

@@ -70,3 +70,10 @@ namespace UnityEngine.UI
         }
     }
 }
+
+namespace UnityEngine
+{
+    public class Canvas : Behaviour { }
+
+    public class Font : Object { }
+}

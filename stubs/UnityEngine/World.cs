@@ -15,7 +15,6 @@ namespace UnityEngine
     {
         internal static readonly List<GameObject> objects = new List<GameObject>();
         internal static readonly List<Func<bool>> tickers = new List<Func<bool>>();
-        internal static readonly List<Action> fixedSteps = new List<Action>();
         static readonly List<(Object obj, float due)> destroys = new List<(Object, float)>();
         static readonly List<Invocation> invokes = new List<Invocation>();
         internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
@@ -32,7 +31,7 @@ namespace UnityEngine
 
         internal static void Reset()
         {
-            objects.Clear(); tickers.Clear(); fixedSteps.Clear(); destroys.Clear(); invokes.Clear(); coroutines.Clear();
+            objects.Clear(); tickers.Clear(); destroys.Clear(); invokes.Clear(); coroutines.Clear();
             fixedClock = 0; fixedStepCount = 0;
         }
 
@@ -145,7 +144,7 @@ namespace UnityEngine
                 fixedClock += Time.fixedDeltaTime;
                 Time.inFixedStep = true;
                 Broadcast("FixedUpdate");
-                foreach (var step in fixedSteps.ToArray()) Run(step);
+                Run(Physics2D.Step);
                 Time.inFixedStep = false;
                 fixedStepCount++;
             }

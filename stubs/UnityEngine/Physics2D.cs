@@ -1,0 +1,254 @@
+// Stand-in for Unity's 2D physics, plain: a Rigidbody2D's velocity (with gravity for Dynamic bodies)
+// moves its transform each fixed step, with no collision response. Colliders are boxes from their
+// transform, offset and size; each fixed step overlapping bounds send OnTrigger*2D / OnCollision*2D
+// (one of the two needs a Rigidbody2D). Raycast and overlap queries test the same bounds. Not Unity's code.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace UnityEngine
+{
+    public enum RigidbodyType2D { Dynamic, Kinematic, Static }
+
+    public enum ForceMode2D { Force, Impulse }
+
+    [Flags]
+    public enum RigidbodyConstraints2D { None = 0, FreezePositionX = 1, FreezePositionY = 2, FreezeRotation = 4, FreezePosition = 3, FreezeAll = 7 }
+
+    public struct LayerMask
+    {
+        static readonly List<string> names = new List<string> { "Default", "TransparentFX", "Ignore Raycast", "", "Water", "UI", "", "" };
+        public int value;
+
+        public static implicit operator int(LayerMask mask) => mask.value;
+        public static implicit operator LayerMask(int value) => new LayerMask { value = value };
+
+        // 未知的图层名依次分到 8 号以后。
+        public static int NameToLayer(string layerName)
+        {
+            if (!names.Contains(layerName)) names.Add(layerName);
+            return names.IndexOf(layerName);
+        }
+
+        public static int GetMask(params string[] layerNames) => layerNames.Aggregate(0, (m, n) => m | 1 << NameToLayer(n));
+    }
+
+    public class Rigidbody2D : Component
+    {
+        public Vector2 velocity;
+        public float gravityScale = 1f;
+        public float mass = 1f;
+        public RigidbodyType2D bodyType;
+        public RigidbodyConstraints2D constraints;
+
+        public bool isKinematic
+        {
+            get => bodyType == RigidbodyType2D.Kinematic;
+            set => bodyType = value ? RigidbodyType2D.Kinematic : RigidbodyType2D.Dynamic;
+        }
+
+        public void AddForce(Vector2 force) => AddForce(force, ForceMode2D.Force);
+
+        public void AddForce(Vector2 force, ForceMode2D mode)
+        {
+            if (bodyType != RigidbodyType2D.Dynamic) return;
+            velocity += mode == ForceMode2D.Impulse ? force / mass : force / mass * Time.fixedDeltaTime;
+        }
+
+        internal void Step(float dt)
+        {
+            if (bodyType == RigidbodyType2D.Static) return;
+            if (bodyType == RigidbodyType2D.Dynamic) velocity += Physics2D.gravity * gravityScale * dt;
+            if ((constraints & RigidbodyConstraints2D.FreezePositionX) != 0) velocity.x = 0;
+            if ((constraints & RigidbodyConstraints2D.FreezePositionY) != 0) velocity.y = 0;
+            transform.position += (Vector3)(velocity * dt);
+        }
+    }
+
+    public struct Bounds
+    {
+        public Vector3 center, extents;
+        public Vector3 min => center - extents;
+        public Vector3 max => center + extents;
+        public Vector3 size => extents * 2;
+
+        public bool Intersects(Bounds b)
+            => min.x <= b.max.x && max.x >= b.min.x && min.y <= b.max.y && max.y >= b.min.y;
+
+        public bool Contains(Vector3 p) => p.x >= min.x && p.x <= max.x && p.y >= min.y && p.y <= max.y;
+    }
+
+    public class Collider2D : Behaviour
+    {
+        public bool isTrigger;
+        public Vector2 offset;
+
+        internal virtual Vector2 LocalSize => Vector2.one;
+
+        public Bounds bounds
+        {
+            get
+            {
+                Vector3 s = transform.lossyScale;
+                return new Bounds
+                {
+                    center = transform.position + new Vector3(offset.x * s.x, offset.y * s.y, 0),
+                    extents = new Vector3(Math.Abs(LocalSize.x * s.x) / 2, Math.Abs(LocalSize.y * s.y) / 2, 0),
+                };
+            }
+        }
+
+        public Rigidbody2D attachedRigidbody => GetComponentInParent<Rigidbody2D>();
+    }
+
+    public class BoxCollider2D : Collider2D
+    {
+        public Vector2 size = Vector2.one;
+        internal override Vector2 LocalSize => size;
+    }
+
+    public class CapsuleCollider2D : Collider2D
+    {
+        public Vector2 size = Vector2.one;
+        internal override Vector2 LocalSize => size;
+    }
+
+    public class CircleCollider2D : Collider2D
+    {
+        public float radius = 0.5f;
+        internal override Vector2 LocalSize => new Vector2(radius * 2, radius * 2);
+    }
+
+    public class EdgeCollider2D : Collider2D
+    {
+        public Vector2[] points = { new Vector2(-0.5f, 0), new Vector2(0.5f, 0) };
+        internal override Vector2 LocalSize => Extent(points);
+
+        internal static Vector2 Extent(Vector2[] pts)
+        {
+            float w = 0, h = 0;
+            foreach (var p in pts) { w = Math.Max(w, Math.Abs(p.x) * 2); h = Math.Max(h, Math.Abs(p.y) * 2); }
+            return new Vector2(w, h);
+        }
+    }
+
+    public class PolygonCollider2D : Collider2D
+    {
+        public Vector2[] points = { new Vector2(-0.5f, -0.5f), new Vector2(0.5f, -0.5f), new Vector2(0.5f, 0.5f), new Vector2(-0.5f, 0.5f) };
+        internal override Vector2 LocalSize => EdgeCollider2D.Extent(points);
+    }
+
+    public class Collision2D
+    {
+        public Collider2D collider { get; internal set; }
+        public Collider2D otherCollider { get; internal set; }
+        public Rigidbody2D rigidbody => collider.attachedRigidbody;
+        public GameObject gameObject => collider.gameObject;
+        public Transform transform => collider.transform;
+        public Vector2 relativeVelocity { get; internal set; }
+    }
+
+    public struct RaycastHit2D
+    {
+        public Collider2D collider { get; internal set; }
+        public Vector2 point { get; internal set; }
+        public float distance { get; internal set; }
+        public Transform transform => collider != null ? collider.transform : null;
+        public static implicit operator bool(RaycastHit2D hit) => hit.collider != null;
+    }
+
+    public static class Physics2D
+    {
+        public static Vector2 gravity = new Vector2(0, -9.81f);
+        static HashSet<(Collider2D, Collider2D)> touching = new HashSet<(Collider2D, Collider2D)>();
+
+        internal static void Reset()
+        {
+            gravity = new Vector2(0, -9.81f);
+            touching.Clear();
+        }
+
+        static Collider2D[] Colliders() => World.objects.Where(g => g.activeInHierarchy)
+            .SelectMany(g => g.components.OfType<Collider2D>()).Where(c => c.enabled).ToArray();
+
+        // 一个固定步：移动刚体，再比较重叠，送出进入/停留/离开消息。
+        internal static void Step()
+        {
+            foreach (var go in World.objects.ToArray())
+                if (go.activeInHierarchy)
+                    foreach (var rb in go.components.OfType<Rigidbody2D>().ToArray()) rb.Step(Time.fixedDeltaTime);
+            var colliders = Colliders();
+            var now = new HashSet<(Collider2D, Collider2D)>();
+            for (int i = 0; i < colliders.Length; i++)
+                for (int j = i + 1; j < colliders.Length; j++)
+                {
+                    Collider2D a = colliders[i], b = colliders[j];
+                    var ra = a.attachedRigidbody; var rb = b.attachedRigidbody;
+                    if ((ra == null && rb == null) || (ra != null && ra == rb)) continue;
+                    if (a.bounds.Intersects(b.bounds)) now.Add((a, b));
+                }
+            foreach (var pair in now) Send(pair, touching.Contains(pair) ? "Stay" : "Enter");
+            foreach (var pair in touching.Where(p => !now.Contains(p)).ToArray()) Send(pair, "Exit");
+            touching = now;
+        }
+
+        static void Send((Collider2D a, Collider2D b) pair, string phase)
+        {
+            bool trigger = pair.a.isTrigger || pair.b.isTrigger;
+            Deliver(pair.a, pair.b, phase, trigger);
+            Deliver(pair.b, pair.a, phase, trigger);
+        }
+
+        static void Deliver(Collider2D self, Collider2D other, string phase, bool trigger)
+        {
+            if (!self) return;
+            object arg = trigger ? (object)other : new Collision2D
+            {
+                collider = other, otherCollider = self,
+                relativeVelocity = (other.attachedRigidbody?.velocity ?? Vector2.zero) - (self.attachedRigidbody?.velocity ?? Vector2.zero),
+            };
+            string message = (trigger ? "OnTrigger" : "OnCollision") + phase + "2D";
+            var targets = new List<GameObject> { self.gameObject };
+            var body = self.attachedRigidbody;
+            if (body != null && body.gameObject != self.gameObject) targets.Add(body.gameObject);
+            foreach (var go in targets)
+                foreach (var mb in go.components.OfType<MonoBehaviour>().ToArray())
+                    if (mb.enabled && go.activeInHierarchy) World.Call(mb, message, new[] { arg });
+        }
+
+        public static RaycastHit2D Raycast(Vector2 origin, Vector2 direction, float distance, int layerMask)
+        {
+            Vector2 d = direction.normalized;
+            var best = new RaycastHit2D();
+            foreach (var c in Colliders())
+            {
+                if ((layerMask & 1 << c.gameObject.layer) == 0) continue;
+                float? t = Enter(c.bounds, origin, d, distance);
+                if (t.HasValue && (best.collider == null || t.Value < best.distance))
+                    best = new RaycastHit2D { collider = c, distance = t.Value, point = origin + d * t.Value };
+            }
+            return best;
+        }
+
+        // 射线进入轴对齐矩形的距离（slab 方法）。
+        static float? Enter(Bounds b, Vector2 o, Vector2 d, float max)
+        {
+            float near = 0, far = max;
+            for (int axis = 0; axis < 2; axis++)
+            {
+                float oa = axis == 0 ? o.x : o.y, da = axis == 0 ? d.x : d.y;
+                float lo = axis == 0 ? b.min.x : b.min.y, hi = axis == 0 ? b.max.x : b.max.y;
+                if (Math.Abs(da) < 1e-8f)
+                {
+                    if (oa < lo || oa > hi) return null;
+                    continue;
+                }
+                float t1 = (lo - oa) / da, t2 = (hi - oa) / da;
+                near = Math.Max(near, Math.Min(t1, t2));
+                far = Math.Min(far, Math.Max(t1, t2));
+                if (near > far) return null;
+            }
+            return near;
+        }
+    }
+}
