@@ -82,14 +82,16 @@ namespace UnityEngine
         public float speed = 1f;
         public AnimatorUpdateMode updateMode;
 
-        public void Play(string stateName) => Play(stateName, -1, 0f);
+        // Unity's default normalizedTime (-Infinity) leaves a state that is already playing running on.
+        public void Play(string stateName) => Play(stateName, -1, float.NegativeInfinity);
 
-        public void Play(string stateName, int layer) => Play(stateName, layer, 0f);
+        public void Play(string stateName, int layer) => Play(stateName, layer, float.NegativeInfinity);
 
         public void Play(string stateName, int layer, float normalizedTime)
         {
+            if (float.IsNegativeInfinity(normalizedTime) && state == stateName) return;
             state = stateName;
-            stateTime = normalizedTime;
+            stateTime = float.IsNegativeInfinity(normalizedTime) ? 0f : normalizedTime;
         }
 
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layerIndex) => new AnimatorStateInfo { state = state, normalizedTime = stateTime };
