@@ -172,11 +172,11 @@ namespace Game.Tests
             Assert.True(anim.GetCurrentAnimatorStateInfo(0).IsName("Charging"));
             Assert.True(flash.activeSelf);
             Assert.True(sounds[0].isPlaying);
-            Assert.Empty(Object.FindObjectsOfType<DeadStarAmmoScript>().Where(a => a.name.EndsWith("(Clone)")));
+            Assert.DoesNotContain(Object.FindObjectsOfType<DeadStarAmmoScript>(), a => a.name.EndsWith("(Clone)"));
 
             Host.Run(1f);
 
-            var shot = Assert.Single(Object.FindObjectsOfType<DeadStarAmmoScript>().Where(a => a.name.EndsWith("(Clone)")));
+            var shot = Assert.Single(Object.FindObjectsOfType<DeadStarAmmoScript>(), a => a.name.EndsWith("(Clone)"));
             Assert.Equal(new Vector3(0, 4.5f, 0), shot.transform.position);
             var aim = (nell.transform.position - shot.transform.position).normalized;
             Assert.True(Vector3.Distance(aim, shot.transform.right) < 1e-4f, shot.transform.right.ToString());

@@ -23,7 +23,7 @@ namespace Game.Tests
             Assert.Equal(1, PlayerPrefs.GetInt("SoundSilence"));
             Assert.Equal(1, PlayerPrefs.GetInt("Language"));
             foreach (var part in new[] { "Clother", "Face", "Hat", "Pendants", "FaceOrnament", "Cape", "Trousers", "Shoes" })
-                Assert.Equal(-1, PlayerPrefs.GetInt("nell" + part + "Group", 0));
+                Assert.Equal(-1, PlayerPrefs.GetInt("nell" + part + "Group"));
             Assert.Equal((960, 540), (Screen.width, Screen.height));
             foreach (var button in title.menuButton)
             {

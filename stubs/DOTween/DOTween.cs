@@ -15,7 +15,7 @@ namespace DG.Tweening
         internal Ease ease = Ease.Linear;
         internal Action start;
         internal Action<float> apply;
-        bool started, killed;
+        bool started;
 
         internal Tween()
         {
@@ -25,7 +25,7 @@ namespace DG.Tweening
         // 每帧推进；返回 false 时从帧循环中移除。
         bool Tick()
         {
-            if (killed || !target) return false;
+            if (!target) return false;
             elapsed += Time.deltaTime;
             if (elapsed < delay) return true;
             if (!started) { started = true; start(); }
@@ -34,7 +34,6 @@ namespace DG.Tweening
             return t < 1;
         }
 
-        public void Kill() => killed = true;
     }
 
     public class Tweener : Tween

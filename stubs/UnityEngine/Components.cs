@@ -16,9 +16,8 @@ namespace UnityEngine
     public class Sprite : Object
     {
         public Texture2D texture { get; private set; }
-        public Rect rect { get; private set; }
 
-        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) => new Sprite { texture = texture, rect = rect, name = texture.name };
+        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) => new Sprite { texture = texture, name = texture.name };
     }
 
     public class AudioClip : Object
@@ -34,7 +33,6 @@ namespace UnityEngine
         public AudioClip clip;
         public float volume = 1f;
         public float pitch = 1f;
-        public bool mute, loop;
         float playedTime;
         bool playing, paused;
 
@@ -51,17 +49,11 @@ namespace UnityEngine
 
         public void Pause() => paused = playing;
 
-        public void UnPause() => paused = false;
-
         void ITicking.Tick()
         {
             if (!isPlaying) return;
             playedTime += Time.deltaTime * pitch;
-            if (playedTime >= clip.length)
-            {
-                if (loop) playedTime -= clip.length;
-                else playing = false;
-            }
+            if (playedTime >= clip.length) playing = false;
         }
     }
 
@@ -71,7 +63,6 @@ namespace UnityEngine
     {
         internal string state;
         public float normalizedTime { get; internal set; }
-        public float length => 1f;
         public bool IsName(string name) => name == state || name == "Base Layer." + state;
     }
 
@@ -108,7 +99,6 @@ namespace UnityEngine
     {
         public Sprite sprite;
         public Color color = Color.white;
-        public bool flipX, flipY;
         public int sortingOrder;
     }
 }

@@ -55,16 +55,6 @@ namespace UnityEngine
             World.ScheduleDestroy(obj, t);
         }
 
-        public static void DestroyImmediate(Object obj) => World.DestroyNow(obj);
-
-        public static void DontDestroyOnLoad(Object target)
-        {
-            GameObject go = target as GameObject ?? (target as Component)?.gameObject;
-            if (go != null) go.transform.root.gameObject.keepOnLoad = true;
-        }
-
-        public static T FindObjectOfType<T>() where T : Object => FindObjectsOfType<T>().FirstOrDefault();
-
         public static T[] FindObjectsOfType<T>() where T : Object
         {
             var found = new List<T>();
@@ -83,12 +73,9 @@ namespace UnityEngine
         internal object MemberwiseCloneOf() => MemberwiseClone();
     }
 
-    public enum SendMessageOptions { RequireReceiver, DontRequireReceiver }
-
     public class GameObject : Object
     {
         internal readonly List<Component> components = new List<Component>();
-        internal bool keepOnLoad;
         bool selfActive = true;
 
         public string tag = "Untagged";
@@ -126,8 +113,6 @@ namespace UnityEngine
             if (wasActive != activeInHierarchy) World.ActiveChanged(this, activeInHierarchy);
         }
 
-        public bool CompareTag(string t) => tag == t;
-
         internal void SetActiveSilently(bool value) => selfActive = value;
 
         public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
@@ -154,8 +139,6 @@ namespace UnityEngine
         public T GetComponent<T>() => (T)(object)GetComponent(typeof(T));
 
         public Component GetComponent(Type type) => components.FirstOrDefault(c => type.IsInstanceOfType(c));
-
-        public T[] GetComponents<T>() => components.OfType<T>().ToArray();
 
         public T GetComponentInChildren<T>() => GetComponentInChildren<T>(false);
 
@@ -187,21 +170,6 @@ namespace UnityEngine
             return default;
         }
 
-        public void SendMessage(string methodName) => SendMessage(methodName, null, SendMessageOptions.RequireReceiver);
-
-        public void SendMessage(string methodName, object value) => SendMessage(methodName, value, SendMessageOptions.RequireReceiver);
-
-        public void SendMessage(string methodName, SendMessageOptions options) => SendMessage(methodName, null, options);
-
-        public void SendMessage(string methodName, object value, SendMessageOptions options)
-        {
-            bool received = false;
-            foreach (var b in components.OfType<MonoBehaviour>().ToArray())
-                received |= World.Call(b, methodName, value == null ? null : new[] { value });
-            if (!received && options == SendMessageOptions.RequireReceiver)
-                Debug.LogError("SendMessage " + methodName + " has no receiver!");
-        }
-
         public static GameObject Find(string name)
         {
             foreach (var go in World.objects.ToArray())
@@ -214,13 +182,6 @@ namespace UnityEngine
         }
 
         static string PathOf(GameObject go) => go.transform.parent == null ? go.name : PathOf(go.transform.parent.gameObject) + "/" + go.name;
-
-        public static GameObject FindWithTag(string tag) => FindGameObjectsWithTag(tag).FirstOrDefault();
-
-        public static GameObject FindGameObjectWithTag(string tag) => FindWithTag(tag);
-
-        public static GameObject[] FindGameObjectsWithTag(string tag)
-            => World.objects.Where(go => go.tag == tag && go.activeInHierarchy).ToArray();
 
         internal override void OnDestroyed()
         {
@@ -239,13 +200,9 @@ namespace UnityEngine
 
         public string tag { get => gameObject.tag; set => gameObject.tag = value; }
 
-        public bool CompareTag(string t) => gameObject.tag == t;
-
         public T GetComponent<T>() => gameObject.GetComponent<T>();
 
         public Component GetComponent(Type type) => gameObject.GetComponent(type);
-
-        public T[] GetComponents<T>() => gameObject.GetComponents<T>();
 
         public T GetComponentInChildren<T>() => gameObject.GetComponentInChildren<T>();
 
@@ -257,13 +214,6 @@ namespace UnityEngine
 
         public T GetComponentInParent<T>() => gameObject.GetComponentInParent<T>();
 
-        public void SendMessage(string methodName) => gameObject.SendMessage(methodName);
-
-        public void SendMessage(string methodName, object value) => gameObject.SendMessage(methodName, value);
-
-        public void SendMessage(string methodName, object value, SendMessageOptions options) => gameObject.SendMessage(methodName, value, options);
-
-        internal virtual void CloneState(Dictionary<Object, Object> map) { }
     }
 
     public class Behaviour : Component
@@ -281,8 +231,6 @@ namespace UnityEngine
                     World.Call(mb, value ? "OnEnable" : "OnDisable", null);
             }
         }
-
-        public bool isActiveAndEnabled => enabled && gameObject.activeInHierarchy;
     }
 
     // 深拷贝：Instantiate 复制整个层级、组件与字段，层级内的引用指向复制品。
@@ -344,7 +292,6 @@ namespace UnityEngine
                     }
                 }
             }
-            clone.CloneState(map);
         }
     }
 }

@@ -10,8 +10,6 @@ namespace UnityEngine
 {
     public enum RigidbodyType2D { Dynamic, Kinematic, Static }
 
-    public enum ForceMode2D { Force, Impulse }
-
     [Flags]
     public enum RigidbodyConstraints2D { None = 0, FreezePositionX = 1, FreezePositionY = 2, FreezeRotation = 4, FreezePosition = 3, FreezeAll = 7 }
 
@@ -37,22 +35,14 @@ namespace UnityEngine
     {
         public Vector2 velocity;
         public float gravityScale = 1f;
-        public float mass = 1f;
         public RigidbodyType2D bodyType;
         public RigidbodyConstraints2D constraints;
 
-        public bool isKinematic
-        {
-            get => bodyType == RigidbodyType2D.Kinematic;
-            set => bodyType = value ? RigidbodyType2D.Kinematic : RigidbodyType2D.Dynamic;
-        }
 
-        public void AddForce(Vector2 force) => AddForce(force, ForceMode2D.Force);
-
-        public void AddForce(Vector2 force, ForceMode2D mode)
+        // 力按质量 1 在一个固定步内作用。
+        public void AddForce(Vector2 force)
         {
-            if (bodyType != RigidbodyType2D.Dynamic) return;
-            velocity += mode == ForceMode2D.Impulse ? force / mass : force / mass * Time.fixedDeltaTime;
+            if (bodyType == RigidbodyType2D.Dynamic) velocity += force * Time.fixedDeltaTime;
         }
 
         internal void Step(float dt)
@@ -70,12 +60,10 @@ namespace UnityEngine
         public Vector3 center, extents;
         public Vector3 min => center - extents;
         public Vector3 max => center + extents;
-        public Vector3 size => extents * 2;
 
         public bool Intersects(Bounds b)
             => min.x <= b.max.x && max.x >= b.min.x && min.y <= b.max.y && max.y >= b.min.y;
 
-        public bool Contains(Vector3 p) => p.x >= min.x && p.x <= max.x && p.y >= min.y && p.y <= max.y;
     }
 
     public class Collider2D : Behaviour
@@ -141,17 +129,13 @@ namespace UnityEngine
     public class Collision2D
     {
         public Collider2D collider { get; internal set; }
-        public Collider2D otherCollider { get; internal set; }
-        public Rigidbody2D rigidbody => collider.attachedRigidbody;
         public GameObject gameObject => collider.gameObject;
         public Transform transform => collider.transform;
-        public Vector2 relativeVelocity { get; internal set; }
     }
 
     public struct RaycastHit2D
     {
         public Collider2D collider { get; internal set; }
-        public Vector2 point { get; internal set; }
         public float distance { get; internal set; }
         public Transform transform => collider != null ? collider.transform : null;
         public static implicit operator bool(RaycastHit2D hit) => hit.collider != null;
@@ -202,11 +186,7 @@ namespace UnityEngine
         static void Deliver(Collider2D self, Collider2D other, string phase, bool trigger)
         {
             if (!self) return;
-            object arg = trigger ? (object)other : new Collision2D
-            {
-                collider = other, otherCollider = self,
-                relativeVelocity = (other.attachedRigidbody?.velocity ?? Vector2.zero) - (self.attachedRigidbody?.velocity ?? Vector2.zero),
-            };
+            object arg = trigger ? (object)other : new Collision2D { collider = other };
             string message = (trigger ? "OnTrigger" : "OnCollision") + phase + "2D";
             var targets = new List<GameObject> { self.gameObject };
             var body = self.attachedRigidbody;
@@ -225,7 +205,7 @@ namespace UnityEngine
                 if ((layerMask & 1 << c.gameObject.layer) == 0) continue;
                 float? t = Enter(c.bounds, origin, d, distance);
                 if (t.HasValue && (best.collider == null || t.Value < best.distance))
-                    best = new RaycastHit2D { collider = c, distance = t.Value, point = origin + d * t.Value };
+                    best = new RaycastHit2D { collider = c, distance = t.Value };
             }
             return best;
         }

@@ -1,12 +1,9 @@
 // Stand-in for UnityEngine.SceneManagement: LoadScene records the active scene and, at the end of the
-// frame, destroys what is not DontDestroyOnLoad and raises sceneLoaded. Scenes themselves are not written.
+// frame, destroys the old scene's objects. Scenes themselves are not written.
 using System.Linq;
-using UnityEngine.Events;
 
 namespace UnityEngine.SceneManagement
 {
-    public enum LoadSceneMode { Single, Additive }
-
     public struct Scene
     {
         public string name { get; internal set; }
@@ -18,13 +15,11 @@ namespace UnityEngine.SceneManagement
         static Scene active;
         static Scene? pending;
 
-        public static event UnityAction<Scene, LoadSceneMode> sceneLoaded;
 
         internal static void Reset()
         {
             active = new Scene { name = "", buildIndex = 0 };
             pending = null;
-            sceneLoaded = null;
         }
 
         public static Scene GetActiveScene() => active;
@@ -38,9 +33,8 @@ namespace UnityEngine.SceneManagement
             if (pending == null) return;
             active = pending.Value;
             pending = null;
-            foreach (var go in World.objects.Where(g => g.transform.parent == null && !g.keepOnLoad).ToArray())
+            foreach (var go in World.objects.Where(g => g.transform.parent == null).ToArray())
                 World.DestroyNow(go);
-            sceneLoaded?.Invoke(active, LoadSceneMode.Single);
         }
     }
 }

@@ -1,13 +1,11 @@
-// Stand-in for Unity's engine services: Time, Input (fed by Host), PlayerPrefs (a real key store saved
-// under persistentDataPath), Application, Screen, Debug, JsonUtility (real JSON over public and
-// [SerializeField] fields with System.Text.Json) and the inspector attributes. Not Unity's code.
+// Stand-in for Unity's engine services: Time, Input (fed by Host), PlayerPrefs (a real key store kept in
+// memory), Application, Screen, Debug, JsonUtility (real JSON read into public and [SerializeField] fields
+// with System.Text.Json), Random and the inspector attributes. Not Unity's code.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Text.Json;
 using System.Text.Json.Nodes;
 
 namespace UnityEngine
@@ -17,7 +15,6 @@ namespace UnityEngine
     [AttributeUsage(AttributeTargets.Field)]
     public sealed class HeaderAttribute : Attribute { public HeaderAttribute(string header) { } }
 
-    [AttributeUsage(AttributeTargets.Class)] public sealed class ExecuteAlways : Attribute { }
 
     public static class Time
     {
@@ -27,15 +24,14 @@ namespace UnityEngine
         public static float timeScale = 1f;
         public static float fixedDeltaTime = 0.02f;
         public static float time { get; private set; }
-        public static float unscaledTime { get; private set; }
-        public static float realtimeSinceStartup => unscaledTime;
+        public static float realtimeSinceStartup { get; private set; }
         public static float unscaledDeltaTime => FrameTime;
         public static float deltaTime => inFixedStep ? fixedDeltaTime : frameDelta;
-        public static int frameCount { get; private set; }
+        internal static int frameCount { get; private set; }
 
         internal static void Reset()
         {
-            time = unscaledTime = frameDelta = 0; frameCount = 0; timeScale = 1f; fixedDeltaTime = 0.02f; inFixedStep = false;
+            time = realtimeSinceStartup = frameDelta = 0; frameCount = 0; timeScale = 1f; fixedDeltaTime = 0.02f; inFixedStep = false;
         }
 
         internal static void BeginFrame()
@@ -43,7 +39,7 @@ namespace UnityEngine
             frameCount++;
             frameDelta = FrameTime * timeScale;
             time += frameDelta;
-            unscaledTime += FrameTime;
+            realtimeSinceStartup += FrameTime;
         }
     }
 
@@ -61,32 +57,31 @@ namespace UnityEngine
 
     public static class Input
     {
-        internal static readonly HashSet<KeyCode> held = new HashSet<KeyCode>(), down = new HashSet<KeyCode>(), up = new HashSet<KeyCode>();
+        internal static readonly HashSet<KeyCode> held = new HashSet<KeyCode>(), down = new HashSet<KeyCode>();
         internal static readonly Dictionary<string, float> axes = new Dictionary<string, float>();
         internal static readonly HashSet<int> mouseDown = new HashSet<int>();
         public static Vector3 mousePosition { get; internal set; }
-        internal static readonly HashSet<KeyCode> pressed = new HashSet<KeyCode>(), released = new HashSet<KeyCode>();
+        internal static readonly HashSet<KeyCode> pressed = new HashSet<KeyCode>();
 
         internal static void Reset()
         {
-            held.Clear(); down.Clear(); up.Clear(); pressed.Clear(); released.Clear(); axes.Clear(); mouseDown.Clear();
+            held.Clear(); down.Clear(); pressed.Clear(); axes.Clear(); mouseDown.Clear();
             mousePosition = Vector3.zero;
         }
 
         internal static void BeginFrame()
         {
-            down.UnionWith(pressed); up.UnionWith(released);
-            pressed.Clear(); released.Clear();
+            down.UnionWith(pressed);
+            pressed.Clear();
         }
 
         internal static void EndFrame()
         {
-            down.Clear(); up.Clear(); mouseDown.Clear();
+            down.Clear(); mouseDown.Clear();
         }
 
         public static bool GetKey(KeyCode key) => held.Contains(key);
         public static bool GetKeyDown(KeyCode key) => down.Contains(key);
-        public static bool GetKeyUp(KeyCode key) => up.Contains(key);
         public static float GetAxis(string axisName) => axes.TryGetValue(axisName, out var v) ? v : 0f;
         public static bool GetMouseButtonDown(int button) => mouseDown.Contains(button);
     }
@@ -97,23 +92,10 @@ namespace UnityEngine
 
         public static void SetInt(string key, int value) => store[key] = value;
         public static void SetFloat(string key, float value) => store[key] = value;
-        public static void SetString(string key, string value) => store[key] = value;
-        public static int GetInt(string key) => GetInt(key, 0);
-        public static int GetInt(string key, int defaultValue) => store.TryGetValue(key, out var v) && v is int i ? i : defaultValue;
-        public static float GetFloat(string key) => GetFloat(key, 0f);
-        public static float GetFloat(string key, float defaultValue) => store.TryGetValue(key, out var v) && v is float f ? f : defaultValue;
-        public static string GetString(string key) => GetString(key, "");
-        public static string GetString(string key, string defaultValue) => store.TryGetValue(key, out var v) && v is string s ? s : defaultValue;
+        public static int GetInt(string key) => store.TryGetValue(key, out var v) && v is int i ? i : 0;
+        public static float GetFloat(string key) => store.TryGetValue(key, out var v) && v is float f ? f : 0f;
         public static bool HasKey(string key) => store.ContainsKey(key);
-        public static void DeleteKey(string key) => store.Remove(key);
         public static void DeleteAll() => store.Clear();
-
-        public static void Save()
-        {
-            var json = new JsonObject();
-            foreach (var pair in store) json[pair.Key] = JsonValue.Create(pair.Value);
-            File.WriteAllText(Path.Combine(Application.persistentDataPath, "PlayerPrefs.json"), json.ToJsonString());
-        }
     }
 
     public static class Application
@@ -127,20 +109,18 @@ namespace UnityEngine
 
         public static void LoadLevel(int index) => SceneManagement.SceneManager.LoadScene(index);
 
-        public static void LoadLevel(string name) => SceneManagement.SceneManager.LoadScene(name);
     }
 
     public static class Screen
     {
         public static int width { get; private set; } = 1920;
         public static int height { get; private set; } = 1080;
-        public static bool fullScreen { get; private set; }
 
-        internal static void Reset() { width = 1920; height = 1080; fullScreen = false; }
+        internal static void Reset() { width = 1920; height = 1080; }
 
         public static void SetResolution(int width, int height, bool fullscreen)
         {
-            Screen.width = width; Screen.height = height; fullScreen = fullscreen;
+            Screen.width = width; Screen.height = height;
         }
     }
 
@@ -148,7 +128,6 @@ namespace UnityEngine
     {
         public static void Log(object message) => Console.WriteLine(message);
         public static void DrawRay(Vector3 start, Vector3 dir, Color color) { }
-        public static void LogWarning(object message) => Console.WriteLine("Warning: " + message);
         public static void LogError(object message) => Console.WriteLine("Error: " + message);
         public static void LogException(Exception exception) => Console.WriteLine("Exception: " + exception);
     }
@@ -160,7 +139,6 @@ namespace UnityEngine
 
         public static T FromJson<T>(string json) => (T)Read(JsonNode.Parse(json), typeof(T));
 
-        public static string ToJson(object obj) => Write(obj).ToJsonString();
 
         static object Read(JsonNode node, Type t)
         {
@@ -183,23 +161,6 @@ namespace UnityEngine
             return obj;
         }
 
-        static JsonNode Write(object value)
-        {
-            switch (value)
-            {
-                case null: return null;
-                case string s: return JsonValue.Create(s);
-                case bool b: return JsonValue.Create(b);
-                case IList list:
-                    var array = new JsonArray();
-                    foreach (var item in list) array.Add(Write(item));
-                    return array;
-            }
-            if (value.GetType().IsPrimitive) return JsonValue.Create(Convert.ToDouble(value));
-            var o = new JsonObject();
-            foreach (var f in Fields(value.GetType())) o[f.Name] = Write(f.GetValue(value));
-            return o;
-        }
     }
 }
 
@@ -207,9 +168,7 @@ namespace UnityEngine
 {
     public static class Random
     {
-        static System.Random rng = new System.Random();
-
-        public static void InitState(int seed) => rng = new System.Random(seed);
+        static readonly System.Random rng = new System.Random();
 
         public static float value => (float)rng.NextDouble();
 

@@ -28,7 +28,6 @@ namespace UnityEngine
             return new Vector3Int(Mathf.FloorToInt((worldPosition.x - p.x) / cellSize.x), Mathf.FloorToInt((worldPosition.y - p.y) / cellSize.y), 0);
         }
 
-        public Vector3 CellToWorld(Vector3Int cell) => transform.position + new Vector3(cell.x * cellSize.x, cell.y * cellSize.y, 0);
     }
 }
 
@@ -55,7 +54,6 @@ namespace UnityEngine.Tilemaps
             return new Vector3Int(Mathf.FloorToInt((worldPosition.x - p.x) / s.x), Mathf.FloorToInt((worldPosition.y - p.y) / s.y), 0);
         }
 
-        public Vector3 CellToWorld(Vector3Int cell) => transform.position + new Vector3(cell.x * CellSize.x, cell.y * CellSize.y, 0);
 
         public void SetTile(Vector3Int position, TileBase tile)
         {
@@ -65,7 +63,6 @@ namespace UnityEngine.Tilemaps
 
         public TileBase GetTile(Vector3Int position) => cells.TryGetValue(position, out var t) ? t : null;
 
-        public T GetTile<T>(Vector3Int position) where T : TileBase => GetTile(position) as T;
 
         public bool HasTile(Vector3Int position) => cells.ContainsKey(position);
     }

@@ -1,13 +1,10 @@
 // Stand-in for UnityEngine.Transform / RectTransform: a parent/child tree whose world position, rotation
 // and scale are composed from the local values up the hierarchy. Not Unity's code.
-using System.Collections;
 using System.Collections.Generic;
 
 namespace UnityEngine
 {
-    public enum Space { World, Self }
-
-    public class Transform : Component, IEnumerable
+    public class Transform : Component
     {
         internal List<Transform> children = new List<Transform>();
         internal Transform parentTransform;
@@ -50,12 +47,6 @@ namespace UnityEngine
 
         static float Div(float a, float b) => b == 0 ? 0 : a / b;
 
-        public Transform root => parentTransform == null ? this : parentTransform.root;
-
-        public int childCount => children.Count;
-
-        public Transform GetChild(int index) => children[index];
-
         public Transform Find(string n)
         {
             Transform t = this;
@@ -68,8 +59,6 @@ namespace UnityEngine
         }
 
         public Transform FindChild(string n) => Find(n);
-
-        public IEnumerator GetEnumerator() => children.ToArray().GetEnumerator();
 
         public Vector3 position
         {
@@ -92,8 +81,6 @@ namespace UnityEngine
 
         public Vector3 lossyScale => parentTransform == null ? localScale : Vector3.Scale(parentTransform.lossyScale, localScale);
 
-        public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
-
         public Vector3 localEulerAngles { get => localRotation.eulerAngles; set => localRotation = Quaternion.Euler(value); }
 
         // 2D：把 x 轴转向给定方向。
@@ -102,39 +89,16 @@ namespace UnityEngine
             get => rotation * Vector3.right;
             set => rotation = Quaternion.Euler(0, 0, Mathf.Atan2(value.y, value.x) * Mathf.Rad2Deg);
         }
-        public Vector3 up => rotation * Vector3.up;
-        public Vector3 forward => rotation * Vector3.forward;
 
-        public void Translate(Vector3 translation) => Translate(translation, Space.Self);
+        public void Translate(float x, float y, float z) => position += rotation * new Vector3(x, y, z);
 
-        public void Translate(float x, float y, float z) => Translate(new Vector3(x, y, z), Space.Self);
+        public void Rotate(Vector3 eulers) => localRotation = localRotation * Quaternion.Euler(eulers);
 
-        public void Translate(Vector3 translation, Space relativeTo)
-            => position += relativeTo == Space.Self ? rotation * translation : translation;
-
-        public void Rotate(Vector3 eulers) => Rotate(eulers, Space.Self);
-
-        public void Rotate(float x, float y, float z) => Rotate(new Vector3(x, y, z), Space.Self);
-
-        public void Rotate(Vector3 eulers, Space relativeTo)
-        {
-            var q = Quaternion.Euler(eulers);
-            if (relativeTo == Space.Self) localRotation = localRotation * q;
-            else rotation = q * rotation;
-        }
-
+        public void Rotate(float x, float y, float z) => Rotate(new Vector3(x, y, z));
     }
 
     public class RectTransform : Transform
     {
         public Vector2 sizeDelta;
-
-        public Vector2 anchoredPosition
-        {
-            get => localPosition;
-            set => localPosition = new Vector3(value.x, value.y, localPosition.z);
-        }
-
-        public Rect rect => new Rect(-sizeDelta.x / 2, -sizeDelta.y / 2, sizeDelta.x, sizeDelta.y);
     }
 }

@@ -13,7 +13,6 @@ namespace UnityEngine.UI
     public class Image : Graphic
     {
         public Sprite sprite;
-        public float fillAmount = 1f;
     }
 
     public class Text : Graphic
@@ -69,11 +68,4 @@ namespace UnityEngine.UI
             }
         }
     }
-}
-
-namespace UnityEngine
-{
-    public class Canvas : Behaviour { }
-
-    public class Font : Object { }
 }

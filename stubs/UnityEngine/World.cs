@@ -20,19 +20,18 @@ namespace UnityEngine
         internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
         static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
         static float fixedClock;
-        internal static int fixedStepCount;
 
         class Invocation
         {
             public MonoBehaviour owner;
             public string method;
-            public float due, repeat;
+            public float due;
         }
 
         internal static void Reset()
         {
             objects.Clear(); tickers.Clear(); destroys.Clear(); invokes.Clear(); coroutines.Clear();
-            fixedClock = 0; fixedStepCount = 0;
+            fixedClock = 0;
         }
 
         static MethodInfo Find(Type type, string name, int argc)
@@ -57,12 +56,6 @@ namespace UnityEngine
         {
             try { return m.Invoke(mb, args); }
             catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); throw; }
-        }
-
-        internal static object CallForResult(MonoBehaviour mb, string name, object[] args)
-        {
-            var m = Find(mb.GetType(), name, args?.Length ?? 0);
-            return m == null ? null : Result(mb, m, args);
         }
 
         internal static void Run(Action action)
@@ -146,7 +139,6 @@ namespace UnityEngine
                 Broadcast("FixedUpdate");
                 Run(Physics2D.Step);
                 Time.inFixedStep = false;
-                fixedStepCount++;
             }
             Broadcast("Update");
             RunInvokes();
@@ -177,14 +169,11 @@ namespace UnityEngine
             }
         }
 
-        internal static void Invoke(MonoBehaviour mb, string method, float delay, float repeat)
-            => invokes.Add(new Invocation { owner = mb, method = method, due = Time.time + delay, repeat = repeat });
+        internal static void Invoke(MonoBehaviour mb, string method, float delay)
+            => invokes.Add(new Invocation { owner = mb, method = method, due = Time.time + delay });
 
         internal static void CancelInvoke(MonoBehaviour mb, string method)
-            => invokes.RemoveAll(i => i.owner == mb && (method == null || i.method == method));
-
-        internal static bool IsInvoking(MonoBehaviour mb, string method)
-            => invokes.Any(i => i.owner == mb && (method == null || i.method == method));
+            => invokes.RemoveAll(i => i.owner == mb && i.method == method);
 
         static void RunInvokes()
         {
@@ -192,7 +181,7 @@ namespace UnityEngine
             {
                 if (!invokes.Contains(i) || i.due > Time.time + 1e-4f) continue;
                 if (i.owner.destroyed) { invokes.Remove(i); continue; }
-                if (i.repeat > 0) i.due += i.repeat; else invokes.Remove(i);
+                invokes.Remove(i);
                 Call(i.owner, i.method, null);
             }
         }
@@ -244,35 +233,11 @@ namespace UnityEngine
         public void Reset() { }
     }
 
-    public sealed class WaitForSeconds : YieldInstruction
-    {
-        internal readonly float seconds;
-        public WaitForSeconds(float seconds) => this.seconds = seconds;
-    }
-
-    public sealed class WaitForFixedUpdate : YieldInstruction { }
-
-    public sealed class WaitForEndOfFrame : YieldInstruction { }
-
     public class WaitForSecondsRealtime : CustomYieldInstruction
     {
         readonly float until;
         public WaitForSecondsRealtime(float time) => until = Time.realtimeSinceStartup + time;
         public override bool keepWaiting => Time.realtimeSinceStartup < until - 1e-4f;
-    }
-
-    public sealed class WaitUntil : CustomYieldInstruction
-    {
-        readonly Func<bool> predicate;
-        public WaitUntil(Func<bool> predicate) => this.predicate = predicate;
-        public override bool keepWaiting => !predicate();
-    }
-
-    public sealed class WaitWhile : CustomYieldInstruction
-    {
-        readonly Func<bool> predicate;
-        public WaitWhile(Func<bool> predicate) => this.predicate = predicate;
-        public override bool keepWaiting => predicate();
     }
 
     public sealed class Coroutine : YieldInstruction
@@ -315,16 +280,8 @@ namespace UnityEngine
         {
             switch (y)
             {
-                case WaitForSeconds w:
-                    float until = Time.time + w.seconds;
-                    return () => Time.time >= until - 1e-4f;
                 case CustomYieldInstruction c:
                     return () => !c.keepWaiting;
-                case Coroutine other:
-                    return () => other.done;
-                case WaitForFixedUpdate _:
-                    int count = World.fixedStepCount;
-                    return () => World.fixedStepCount > count;
                 default:
                     int frame = Time.frameCount;
                     return () => Time.frameCount > frame;
