@@ -271,5 +271,69 @@ namespace Game.Tests
             Assert.Equal(3, dummy.GetChangedNumber());
             Assert.Equal(new Color(255, 255, 0), fan.color);
         }
+
+        [Fact]
+        public void BullCatchesNellCarriesHerAndLetsHerGoFacingItsWay()
+        {
+            var scene = new SceneBuilder();
+            var bull = scene.Add<StaffEnemyBullScript>("StaffBull");
+            bull.enabled = false;
+            var catcher = scene.Obj("CatchArea", bull.transform);
+            Body<BoxCollider2D>(catcher).isTrigger = true;
+            catcher.GetComponent<Rigidbody2D>().bodyType = RigidbodyType2D.Kinematic;
+            var grip = catcher.AddComponent<StaffBullCatchScript>();
+            var nell = scene.Obj("Nell");
+            nell.transform.position = new Vector3(0.5f, 0, 0);
+            scene.Add<BoxCollider2D>("PlayerHurtZone", nell.transform);
+            scene.Load();
+
+            Host.Run(0.05f);
+            Assert.True(bull.isCatch);
+            Assert.False(nell.activeSelf);
+            bull.transform.position = new Vector3(4, 2, 0);
+            Host.Frame();
+            Assert.Equal(new Vector3(4, 2, 0), nell.transform.position);
+
+            bull.isLeftMove = true;
+            bull.isCatch = false;
+            Host.Frame();
+            Assert.True(nell.activeSelf);
+            Assert.Equal(new Vector3(4, 3.5f, 0), nell.transform.position);
+            Assert.Equal(1f, nell.transform.localScale.x);
+        }
+
+        [Fact]
+        public void FallingRocketExplodesOnTheGroundShakingTheCameraAndRumblingThePad()
+        {
+            var scene = new SceneBuilder();
+            var follow = scene.Add<CameraFollow>("Main Camera");
+            follow.isFollow = false;
+            follow.gameObject.AddComponent<CameraShakeCheck>();
+            scene.Add<GamePadVibrateScript>("GamePadVibrate");
+            var rocket = Body<RocketSmasherVerticalScript>(scene.Obj("Rocket"));
+            var box = rocket.gameObject.AddComponent<BoxCollider2D>();
+            box.isTrigger = true;
+            var bang = scene.Obj("Bang", null, false);
+            SceneBuilder.With(rocket, "bang", bang, "anim", scene.Obj("Flame"), "audioRocket", scene.Add<AudioSource>("RocketSound"),
+                "boomSound", scene.Add<AudioSource>("Boom"), "boxCollider2D", box);
+            var ground = scene.Add<BoxCollider2D>("Ground");
+            ground.size = new Vector2(20, 1);
+            ground.transform.position = new Vector3(0, -5, 0);
+            scene.Load();
+            Host.Frame();
+
+            rocket.Initialized(new Vector3(0, 5, 0));
+            for (int i = 0; i < 60 && !bang.activeSelf; i++) Host.Frame();
+            Assert.True(bang.activeSelf);
+            Assert.True(rocket.transform.position.y < -3.5f);
+            Assert.Equal(Vector2.zero, rocket.GetComponent<Rigidbody2D>().velocity);
+            Assert.False(box.enabled);
+            Assert.True(follow.isShake);
+            Assert.Equal(1f, UnityEngine.InputSystem.Gamepad.current.lowFrequencyMotorSpeed);
+            Host.Run(0.15f);
+            Assert.Equal(0f, UnityEngine.InputSystem.Gamepad.current.lowFrequencyMotorSpeed);
+            Host.Run(1f);
+            Assert.False(bang.activeSelf);
+        }
     }
 }

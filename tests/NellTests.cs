@@ -137,5 +137,90 @@ namespace Game.Tests
             Assert.Equal(8f, life.hp);
             Assert.True(life.isLife);
         }
+
+        [Fact]
+        public void HudHeartsAndFaceFollowNell()
+        {
+            var s = new SceneBuilder();
+            var nell = Nell(s);
+            var hearts = new GameObject[6];
+            for (int i = 0; i < 6; i++) hearts[i] = s.Obj("Heart" + i);
+            SceneBuilder.With(nell.lifeCheck.gameObject.AddComponent<Life_UICheck>(), "hertUi", hearts);
+            var faces = new GameObject[6];
+            for (int i = 0; i < 6; i++) faces[i] = s.Obj("Face" + i);
+            var face = s.Add<FaceImageScript>("FaceImage");
+            face.imageGroup = faces;
+            face.nell_Script = nell;
+            s.Load();
+            Host.Run(0.6f);
+
+            Assert.Equal(new[] { false, false, false, true, true, true }, System.Array.ConvertAll(hearts, h => h.activeSelf));
+            Assert.True(faces[0].activeSelf);
+            Host.Press(InputControllerScript.RightKeyCode);
+            Host.Run(0.2f);
+            Assert.True(faces[5].activeSelf);
+            Assert.False(faces[0].activeSelf);
+            Host.Release(InputControllerScript.RightKeyCode);
+            Host.Tap(InputControllerScript.JumpKeyCode);
+            Host.Run(0.1f);
+            Assert.True(faces[1].activeSelf);
+
+            nell.lifeCheck.hp = 1;
+            nell.lifeCheck.isLife = false;
+            Host.Frame();
+            Assert.Equal(new[] { false, false, false, false, false, true }, System.Array.ConvertAll(hearts, h => h.activeSelf));
+            Assert.True(faces[3].activeSelf);
+        }
+
+        [Fact]
+        public void WhenNellDiesTheScreenFadesAndTheStageRestarts()
+        {
+            UnityEngine.SceneManagement.SceneManager.LoadScene(3);
+            Host.Frame();
+            var s = new SceneBuilder();
+            var nell = Nell(s);
+            var fade = SceneBuilder.With(s.Add<FadeInOutScript>("Fade"), "animNew", s.Add<Animator>("FadeAnim", null, false));
+            Host.Set(nell, "fadeInOutScript", fade);
+            s.Load();
+            Host.Run(0.6f);
+
+            nell.lifeCheck.isLife = false;
+            Host.Frame();
+            Assert.True(nell.GetComponent<Rigidbody2D>().velocity.y > 0);
+            Host.Run(2f);
+            var fadeAnim = GameObject.Find("FadeAnim").GetComponent<Animator>();
+            Assert.True(fadeAnim.GetCurrentAnimatorStateInfo(0).IsName("NewFadeIn1"));
+            Assert.True(nell);
+            Host.Run(1.5f);
+            Assert.Equal(3, Application.loadedLevel);
+            Assert.False(nell);
+        }
+
+        [Fact]
+        public void GroundIsOnlyTheGroundLayerJustBelowHerFeetAndDuckingStopsHerWalking()
+        {
+            var s = new SceneBuilder();
+            var nell = Nell(s);
+            s.Load();
+            var floor = GameObject.Find("Floor");
+            floor.layer = 0;
+            Host.Run(0.6f);
+            Assert.False(nell.isOnGround);
+
+            floor.layer = LayerMask.NameToLayer("Ground");
+            floor.transform.position = new Vector3(0, -2.2f, 0);
+            Host.Frame();
+            Assert.False(nell.isOnGround);
+            floor.transform.position = new Vector3(0, -2f, 0);
+            Host.Frame();
+            Assert.True(nell.isOnGround);
+
+            Host.Press(InputControllerScript.DuckKeyCode);
+            Host.Press(InputControllerScript.RightKeyCode);
+            Host.Run(0.3f);
+            Assert.Equal(0f, nell.GetComponent<Rigidbody2D>().velocity.x);
+            Assert.Equal(0f, nell.transform.position.x, 3);
+            Assert.True(nell.transform.localScale.x < 0);
+        }
     }
 }
