@@ -11,7 +11,7 @@ namespace Game.Tests
 
         // Nell as the stage scene holds her: body with colliders and animator, hurt zone with IsLifeCheck,
         // and a floor on the ground layer under her feet.
-        static Nell_Script Nell(SceneBuilder s)
+        internal static Nell_Script Nell(SceneBuilder s)
         {
             var nell = s.Add<Nell_Script>("Nell");
             var go = nell.gameObject;

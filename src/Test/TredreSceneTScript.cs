@@ -1,5 +1,4 @@
 using UnityEngine;
-using static GlobalTableScript;
 
 public class TredreSceneTScript : MonoBehaviour
 {

@@ -1,12 +1,13 @@
 // Stand-in for DOTween (DG.Tweening), an asset-store plug-in: tweens run by the engine stand-in's frame
-// loop, moving a value from where it is when the tween starts (after its delay) to its target over the
-// duration, with the eases the scripts use. Not DOTween's code.
+// loop, moving a value (position, scale, rotation, alpha, volume, typed text) from where it is when the
+// tween starts (after its delay) to its target over the duration, with the eases the scripts use. Not
+// DOTween's code.
 using System;
 using UnityEngine;
 
 namespace DG.Tweening
 {
-    public enum Ease { Linear, InOutQuad }
+    public enum Ease { Linear, InQuad, InOutQuad, InQuart, OutQuint, OutBack, InOutBack }
 
     public class Tween
     {
@@ -30,8 +31,27 @@ namespace DG.Tweening
             if (elapsed < delay) return true;
             if (!started) { started = true; start(); }
             float t = duration <= 0 ? 1 : Mathf.Clamp01((elapsed - delay) / duration);
-            apply(ease == Ease.InOutQuad ? (t < 0.5f ? 2 * t * t : 1 - 2 * (1 - t) * (1 - t)) : t);
+            apply(Evaluate(ease, t));
             return t < 1;
+        }
+
+        // 缓动曲线：t 为 0..1 的进度；Back 类会先越过终点再回来。
+        static float Evaluate(Ease ease, float t)
+        {
+            const float back = 1.70158f, inOutBack = back * 1.525f;
+            switch (ease)
+            {
+                case Ease.InQuad: return t * t;
+                case Ease.InOutQuad: return t < 0.5f ? 2 * t * t : 1 - 2 * (1 - t) * (1 - t);
+                case Ease.InQuart: return t * t * t * t;
+                case Ease.OutQuint: return 1 - (float)Math.Pow(1 - t, 5);
+                case Ease.OutBack: return 1 + (back + 1) * (float)Math.Pow(t - 1, 3) + back * (t - 1) * (t - 1);
+                case Ease.InOutBack:
+                    return t < 0.5f
+                        ? 2 * t * t * ((inOutBack + 1) * 2 * t - inOutBack)
+                        : 1 + 2 * (t - 1) * (t - 1) * ((inOutBack + 1) * 2 * (t - 1) + inOutBack);
+                default: return t;
+            }
         }
 
     }
@@ -52,11 +72,14 @@ namespace DG.Tweening
         public static Tweener DOMove(this Transform target, Vector3 endValue, float duration)
             => Tweener.To(target, () => target.position, v => target.position = v, (a, t) => Vector3.LerpUnclamped(a, endValue, t), duration);
 
-        public static Tweener DOMoveX(this Transform target, float endValue, float duration)
-            => Tweener.To(target, () => target.position.x, x => target.position = new Vector3(x, target.position.y, target.position.z), (a, t) => Lerp(a, endValue, t), duration);
+        // snapping：每步取整。
+        static float Snap(float v, bool snapping) => snapping ? (float)Math.Round(v) : v;
 
-        public static Tweener DOMoveY(this Transform target, float endValue, float duration)
-            => Tweener.To(target, () => target.position.y, y => target.position = new Vector3(target.position.x, y, target.position.z), (a, t) => Lerp(a, endValue, t), duration);
+        public static Tweener DOMoveX(this Transform target, float endValue, float duration, bool snapping = false)
+            => Tweener.To(target, () => target.position.x, x => target.position = new Vector3(x, target.position.y, target.position.z), (a, t) => Snap(Lerp(a, endValue, t), snapping), duration);
+
+        public static Tweener DOMoveY(this Transform target, float endValue, float duration, bool snapping = false)
+            => Tweener.To(target, () => target.position.y, y => target.position = new Vector3(target.position.x, y, target.position.z), (a, t) => Snap(Lerp(a, endValue, t), snapping), duration);
 
         public static Tweener DOLocalMoveX(this Transform target, float endValue, float duration)
             => Tweener.To(target, () => target.localPosition.x, x => target.localPosition = new Vector3(x, target.localPosition.y, target.localPosition.z), (a, t) => Lerp(a, endValue, t), duration);
@@ -76,6 +99,19 @@ namespace DG.Tweening
 
         public static Tweener DOFade(this SpriteRenderer target, float endValue, float duration)
             => Tweener.To(target, () => target.color.a, a => target.color = new Color(target.color.r, target.color.g, target.color.b, a), (a, t) => Lerp(a, endValue, t), duration);
+
+        public static Tweener DOFade(this UnityEngine.UI.Graphic target, float endValue, float duration)
+            => Tweener.To(target, () => target.color.a, a => target.color = new Color(target.color.r, target.color.g, target.color.b, a), (a, t) => Lerp(a, endValue, t), duration);
+
+        public static Tweener DOFade(this Material target, float endValue, float duration)
+            => Tweener.To(target, () => target.color.a, a => target.color = new Color(target.color.r, target.color.g, target.color.b, a), (a, t) => Lerp(a, endValue, t), duration);
+
+        public static Tweener DOFade(this AudioSource target, float endValue, float duration)
+            => Tweener.To(target, () => target.volume, v => target.volume = v, (a, t) => Lerp(a, endValue, t), duration);
+
+        // 逐字打出：进度 t 时显示目标文字的前 t 比例。
+        public static Tweener DOText(this UnityEngine.UI.Text target, string endValue, float duration)
+            => Tweener.To(target, () => 0, n => target.text = endValue.Substring(0, n), (a, t) => (int)Math.Round(endValue.Length * t), duration);
     }
 
     public static class TweenSettingsExtensions

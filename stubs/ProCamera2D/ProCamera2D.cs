@@ -1,10 +1,65 @@
-// Stand-in for ProCamera2D (Com.LuisPedroFonseca.ProCamera2D), an asset-store camera plug-in: shake
-// presets offset the camera for their duration; rooms hold their Rect dimensions. Plain. Not its code.
+// Stand-in for ProCamera2D (Com.LuisPedroFonseca.ProCamera2D), an asset-store camera plug-in: the camera
+// follows the average of its targets in LateUpdate, eased by the horizontal smoothness; cinematics only
+// keep whether they play; shake presets offset the camera for their duration; rooms hold their Rect
+// dimensions. Plain. Not its code.
 using System.Collections.Generic;
 using UnityEngine;
 
 namespace Com.LuisPedroFonseca.ProCamera2D
 {
+    public class CameraTarget
+    {
+        public Transform TargetTransform;
+        public float TargetInfluenceH = 1f, TargetInfluenceV = 1f;
+        public Vector2 TargetOffset;
+    }
+
+    public class ProCamera2D : MonoBehaviour
+    {
+        public List<CameraTarget> CameraTargets = new List<CameraTarget>();
+        public float HorizontalFollowSmoothness = 0.15f;
+
+        public CameraTarget AddCameraTarget(Transform targetTransform, float targetInfluenceH = 1f, float targetInfluenceV = 1f, float duration = 0f, Vector2 targetOffset = default)
+        {
+            var target = new CameraTarget { TargetTransform = targetTransform, TargetInfluenceH = targetInfluenceH, TargetInfluenceV = targetInfluenceV, TargetOffset = targetOffset };
+            CameraTargets.Add(target);
+            return target;
+        }
+
+        public void RemoveAllCameraTargets(float duration = 0f) => CameraTargets.Clear();
+
+        // 跟随各目标的平均位置（按影响力加权）；水平方向按平滑时间逐帧逼近。
+        void LateUpdate()
+        {
+            float x = 0, y = 0, h = 0, v = 0;
+            foreach (var target in CameraTargets)
+            {
+                if (target.TargetTransform == null) continue;
+                Vector3 p = target.TargetTransform.position;
+                x += (p.x + target.TargetOffset.x) * target.TargetInfluenceH; h += target.TargetInfluenceH;
+                y += (p.y + target.TargetOffset.y) * target.TargetInfluenceV; v += target.TargetInfluenceV;
+            }
+            Vector3 position = transform.position;
+            if (h > 0)
+            {
+                float step = HorizontalFollowSmoothness <= 0 ? 1 : Mathf.Min(1, Time.deltaTime / HorizontalFollowSmoothness);
+                position.x += (x / h - position.x) * step;
+            }
+            if (v > 0) position.y = y / v;
+            transform.position = position;
+        }
+    }
+
+    public class ProCamera2DCinematics : MonoBehaviour
+    {
+        public bool IsPlaying { get; private set; }
+        public bool IsPaused { get; private set; }
+
+        public void Play() { IsPlaying = true; IsPaused = false; }
+        public void Pause() => IsPaused = IsPlaying;
+        public void Stop() { IsPlaying = false; IsPaused = false; }
+    }
+
     public class ShakePreset : ScriptableObject
     {
         public Vector2 Strength = Vector2.one;

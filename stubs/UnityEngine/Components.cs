@@ -20,6 +20,13 @@ namespace UnityEngine
         public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) => new Sprite { texture = texture, name = texture.name };
     }
 
+    public class Font : Object { }
+
+    public class Material : Object
+    {
+        public Color color = Color.white;
+    }
+
     public class AudioClip : Object
     {
         public float length { get; private set; }

@@ -1,6 +1,11 @@
-// Stand-in for Unity's UI package (UnityEngine.UI): Graphic, Image, Text, Button, Slider, Toggle as plain
+// Stand-in for Unity's UI package (UnityEngine.UI) and Canvas: Graphic, Image, Text, Button, Slider, Toggle as plain
 // components; a Button is clicked by the host (Host.Click), which invokes onClick. Not Unity's code.
 using UnityEngine.Events;
+
+namespace UnityEngine
+{
+    public class Canvas : Behaviour { }
+}
 
 namespace UnityEngine.UI
 {
@@ -13,11 +18,14 @@ namespace UnityEngine.UI
     public class Image : Graphic
     {
         public Sprite sprite;
+        public float fillAmount = 1f;
+        public Material material = new Material();
     }
 
     public class Text : Graphic
     {
         public string text = "";
+        public Font font;
     }
 
     public class Selectable : MonoBehaviour

@@ -1,6 +1,5 @@
 using System.Linq;
 using UnityEngine;
-using UnityEngine.Video;//影片
 using UnityEngine.UI;
 public partial class TalkBoxGroupScript : MonoBehaviour
 {
