@@ -84,6 +84,63 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void CheeseLuresAMouseThatWalksToItAndStopsThere()
+        {
+            var scene = new SceneBuilder();
+            var mouseGo = scene.Obj("Mouse");
+            mouseGo.transform.position = new Vector3(3, 0, 0);
+            var mouse = Body<MouseScript>(mouseGo);
+            var life = scene.Add<IsLifeCheck>("MouseHurtArea", mouseGo.transform);
+            var sign = scene.Obj("CheeseSign", mouseGo.transform, false);
+            SceneBuilder.With(mouse, "actionNumber", 6, "isActive", true, "anim", scene.Add<Animator>("MouseAnim", mouseGo.transform),
+                "lifeCheck", life, "mouseHurtArea", life.gameObject.AddComponent<BoxCollider2D>(), "boxCollider2D", mouseGo.AddComponent<BoxCollider2D>(),
+                "cheeseSign", sign, "cheesePosition", new Vector3(1, 0, 0));
+            scene.Load();
+
+            Host.Run(0.2f);
+            Assert.True(sign.activeSelf);
+            Assert.Equal(-3f, mouseGo.GetComponent<Rigidbody2D>().velocity.x);
+            Assert.Equal(1f, mouseGo.transform.localScale.x);
+            Host.Run(1f);
+            Assert.InRange(mouseGo.transform.position.x, 0.85f, 1.1f);
+            Assert.Equal(0f, mouseGo.GetComponent<Rigidbody2D>().velocity.x);
+            Assert.False(sign.activeSelf);
+        }
+
+        [Fact]
+        public void GunMouseShootsApplesFromItsPoolOneAfterAnother()
+        {
+            var scene = new SceneBuilder();
+            var prefabs = scene.Obj("Prefabs", active: false).transform;
+            var apple = scene.Obj("Item_Apple(Throw)", prefabs);
+            Body<appleScript>(apple).isEnemyAttack = false;
+            var mouseGo = scene.Obj("Mouse");
+            mouseGo.transform.position = new Vector3(10, 0, 0);
+            var mouse = Body<MouseScript>(mouseGo);
+            var anim = scene.Add<Animator>("MouseAnim", mouseGo.transform);
+            var gun = scene.Add<Animator>("Gun", mouseGo.transform, false);
+            var life = scene.Add<IsLifeCheck>("MouseHurtArea", mouseGo.transform);
+            SceneBuilder.With(mouse, "actionNumber", 1008, "isActive", true, "isShoot", true, "anim", anim, "animX", scene.Add<Animator>("MouseAnimX", mouseGo.transform),
+                "lifeCheck", life, "mouseHurtArea", life.gameObject.AddComponent<BoxCollider2D>(), "boxCollider2D", mouseGo.AddComponent<BoxCollider2D>(),
+                "mouseAmmoObject", apple, "appleAmmoGroup", new GameObject[2], "appleAmmoPool", scene.Obj("ApplePool"),
+                "targetObjects", new[] { gun.gameObject }, "specialObject", new[] { scene.Add<AudioSource>("ShotSound").gameObject });
+            scene.Load();
+            anim.Play("Idle");                                  // the controller's entry state
+            Host.Run(0.1f);
+
+            var pool = Object.FindObjectsOfType<appleScript>().Select(a => a.transform).ToArray();
+            Assert.Equal(2, pool.Length);
+            Assert.All(pool, a => Assert.Equal("ApplePool", a.parent.name));
+            Assert.True(gun.gameObject.activeSelf);
+            Assert.True(anim.GetCurrentAnimatorStateInfo(0).IsName("GunShoot"));
+            Assert.All(pool, a => Assert.Equal(new Vector3(-100, 100, 0), a.position));   // still in the pool
+
+            Host.Run(1f);
+            Assert.All(pool, a => Assert.True(a.GetComponent<Rigidbody2D>().velocity.x < 0 && a.position.x < 7.94f));  // shot left from the gun
+            Assert.True(pool[0].position.x < pool[1].position.x);                       // one after the other
+        }
+
+        [Fact]
         public void BlackBirdDivesLeftDroppingAmmoBelowItself()
         {
             var scene = new SceneBuilder();

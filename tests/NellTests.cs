@@ -81,6 +81,33 @@ namespace Game.Tests
             Assert.False(nell.isOnGround);
         }
 
+        [Fact]
+        public void HerFeetAttackZoneIsOnOnlyWhileSheFallsAndLowersTheHpOfAnEnemyItTouches()
+        {
+            var s = new SceneBuilder();
+            var nell = Nell(s);
+            nell.attackZone[0].AddComponent<BoxCollider2D>().isTrigger = true;
+            var hurt = s.Add<BoxCollider2D>("MouseHurtArea");
+            hurt.gameObject.AddComponent<Rigidbody2D>().bodyType = RigidbodyType2D.Kinematic;
+            var life = hurt.gameObject.AddComponent<IsLifeCheck>();
+            life.hp = 3;
+            hurt.transform.position = new Vector3(50, 0, 0);
+            s.Load();
+            Host.Run(0.6f);
+            Assert.False(nell.attackZone[0].activeSelf);        // on the ground
+
+            Host.Tap(InputControllerScript.JumpKeyCode);
+            Host.Run(0.3f);
+            Assert.False(nell.attackZone[0].activeSelf);        // rising
+            var body = nell.GetComponent<Rigidbody2D>();
+            body.velocity = new Vector2(0, -2);                  // gravity turns her (her body is kinematic here)
+            Host.Frame();
+            Assert.True(nell.attackZone[0].activeSelf);
+            hurt.transform.position = nell.transform.position;  // she comes down on it
+            Host.Run(0.05f);
+            Assert.Equal(2f, life.hp);
+        }
+
         static StrAttackScript Zone(SceneBuilder s, bool keepDanger, int str)
         {
             var zone = s.Add<StrAttackScript>("StrAttackZone");
