@@ -84,6 +84,40 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void GrenadeMouseChasesNellAndStopsToThrowOnceItsCoolDownEnds()
+        {
+            var scene = new SceneBuilder();
+            var nell = scene.Obj("Nell");
+            nell.AddComponent<Rigidbody2D>().bodyType = RigidbodyType2D.Kinematic;
+            var mouseGo = scene.Obj("Mouse");
+            mouseGo.transform.position = new Vector3(5, 0, 0);
+            var mouse = Body<MouseScript>(mouseGo);
+            var anim = scene.Add<Animator>("MouseAnim", mouseGo.transform);
+            var life = scene.Add<IsLifeCheck>("MouseHurtArea", mouseGo.transform);
+            var sign = scene.Obj("Sign", mouseGo.transform, false);
+            SceneBuilder.With(mouse, "actionNumber", 7, "isActive", true, "anim", anim, "grenadeAnim", scene.Add<Animator>("GrenadeAnim", mouseGo.transform, false),
+                "lifeCheck", life, "mouseHurtArea", life.gameObject.AddComponent<BoxCollider2D>(), "boxCollider2D", mouseGo.AddComponent<BoxCollider2D>(),
+                "sign", sign, "blackMouseActiveTime", 1.5f);
+            scene.Load();
+
+            Host.Run(0.2f);
+            Assert.Equal(-3f, mouseGo.GetComponent<Rigidbody2D>().velocity.x);     // Nell is to its left
+            nell.transform.position = new Vector3(9, 0, 0);
+            Host.Run(0.2f);
+            Assert.Equal(3f, mouseGo.GetComponent<Rigidbody2D>().velocity.x);      // she is to its right now: it turns
+            Assert.Equal(-1f, mouseGo.transform.localScale.x);
+            Host.Run(0.3f);
+            Assert.True(sign.activeSelf);                                           // the last second of its cool-down
+
+            Host.Run(1f);                                                           // cool-down over, Nell in reach: it stops to throw
+            Assert.False(sign.activeSelf);
+            Assert.Equal(RigidbodyConstraints2D.FreezeRotation | RigidbodyConstraints2D.FreezePositionX, mouseGo.GetComponent<Rigidbody2D>().constraints);
+            float x = mouseGo.transform.position.x;
+            Host.Run(0.3f);
+            Assert.Equal(x, mouseGo.transform.position.x);
+        }
+
+        [Fact]
         public void CheeseLuresAMouseThatWalksToItAndStopsThere()
         {
             var scene = new SceneBuilder();
