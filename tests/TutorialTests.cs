@@ -11,7 +11,7 @@ namespace Game.Tests
 
         // The talk box as the UI canvas holds it: a RectTransform that widens to 448 when shown, its text
         // panel with the two texts, Nell's portraits and the read button.
-        internal static TalkBoxGroupScript TalkBox(SceneBuilder s, Rigidbody2D nellBody)
+        static TalkBoxGroupScript TalkBox(SceneBuilder s, Rigidbody2D nellBody)
         {
             var go = new GameObject("TalkBoxGroup", typeof(RectTransform));
             go.SetActive(false);

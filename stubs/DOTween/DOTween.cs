@@ -97,14 +97,18 @@ namespace DG.Tweening
             => Tweener.To(target, () => target.localEulerAngles, v => target.localEulerAngles = v, (a, t) => new Vector3(
                 Mathf.LerpAngle(a.x, endValue.x, t), Mathf.LerpAngle(a.y, endValue.y, t), Mathf.LerpAngle(a.z, endValue.z, t)), duration);
 
+        // 只改颜色的透明度。
+        static Tweener Fade(UnityEngine.Object target, Func<Color> get, Action<Color> set, float endValue, float duration)
+            => Tweener.To(target, () => get().a, a => { Color c = get(); set(new Color(c.r, c.g, c.b, a)); }, (a, t) => Lerp(a, endValue, t), duration);
+
         public static Tweener DOFade(this SpriteRenderer target, float endValue, float duration)
-            => Tweener.To(target, () => target.color.a, a => target.color = new Color(target.color.r, target.color.g, target.color.b, a), (a, t) => Lerp(a, endValue, t), duration);
+            => Fade(target, () => target.color, c => target.color = c, endValue, duration);
 
         public static Tweener DOFade(this UnityEngine.UI.Graphic target, float endValue, float duration)
-            => Tweener.To(target, () => target.color.a, a => target.color = new Color(target.color.r, target.color.g, target.color.b, a), (a, t) => Lerp(a, endValue, t), duration);
+            => Fade(target, () => target.color, c => target.color = c, endValue, duration);
 
         public static Tweener DOFade(this Material target, float endValue, float duration)
-            => Tweener.To(target, () => target.color.a, a => target.color = new Color(target.color.r, target.color.g, target.color.b, a), (a, t) => Lerp(a, endValue, t), duration);
+            => Fade(target, () => target.color, c => target.color = c, endValue, duration);
 
         public static Tweener DOFade(this AudioSource target, float endValue, float duration)
             => Tweener.To(target, () => target.volume, v => target.volume = v, (a, t) => Lerp(a, endValue, t), duration);

@@ -2,5 +2,5 @@
 // Not iTween's code.
 public class iTween
 {
-    public enum EaseType { linear, easeInQuad, easeOutCubic }
+    public enum EaseType { linear }
 }
