@@ -2,7 +2,6 @@ using Com.LuisPedroFonseca.ProCamera2D;
 using DG.Tweening;
 using System;
 using UnityEngine;
-using static GlobalTableScript;
 
 public class TrapTraceScript : MonoBehaviour
 {

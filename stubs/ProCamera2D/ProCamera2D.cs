@@ -1,5 +1,6 @@
 // Stand-in for ProCamera2D (Com.LuisPedroFonseca.ProCamera2D), an asset-store camera plug-in: the camera
-// follows the average of its targets in LateUpdate, eased by the horizontal smoothness; cinematics only
+// follows the average of its targets in LateUpdate (each axis while it is followed), eased by the horizontal
+// smoothness and kept inside its numeric boundaries; cinematics only
 // keep whether they play; shake presets offset the camera for their duration; rooms hold their Rect
 // dimensions. Plain. Not its code.
 using System.Collections.Generic;
@@ -18,6 +19,7 @@ namespace Com.LuisPedroFonseca.ProCamera2D
     {
         public List<CameraTarget> CameraTargets = new List<CameraTarget>();
         public float HorizontalFollowSmoothness = 0.15f;
+        public bool FollowHorizontal = true, FollowVertical = true;
 
         public CameraTarget AddCameraTarget(Transform targetTransform, float targetInfluenceH = 1f, float targetInfluenceV = 1f, float duration = 0f, Vector2 targetOffset = default)
         {
@@ -40,13 +42,30 @@ namespace Com.LuisPedroFonseca.ProCamera2D
                 y += (p.y + target.TargetOffset.y) * target.TargetInfluenceV; v += target.TargetInfluenceV;
             }
             Vector3 position = transform.position;
-            if (h > 0)
+            if (h > 0 && FollowHorizontal)
             {
                 float step = HorizontalFollowSmoothness <= 0 ? 1 : Mathf.Min(1, Time.deltaTime / HorizontalFollowSmoothness);
                 position.x += (x / h - position.x) * step;
             }
-            if (v > 0) position.y = y / v;
+            if (v > 0 && FollowVertical) position.y = y / v;
+            var boundaries = GetComponent<ProCamera2DNumericBoundaries>();
+            if (boundaries != null && boundaries.enabled) position = boundaries.Clamp(position, GetComponent<Camera>());
             transform.position = position;
+        }
+    }
+
+    // 数值边界：相机视野不越过左右上下边界。
+    public class ProCamera2DNumericBoundaries : MonoBehaviour
+    {
+        public float LeftBoundary = float.NegativeInfinity, RightBoundary = float.PositiveInfinity;
+        public float TopBoundary = float.PositiveInfinity, BottomBoundary = float.NegativeInfinity;
+
+        internal Vector3 Clamp(Vector3 p, Camera camera)
+        {
+            float halfH = camera != null ? camera.orthographicSize : 0, halfW = halfH * Screen.width / Screen.height;
+            p.x = Mathf.Max(LeftBoundary + halfW, Mathf.Min(RightBoundary - halfW, p.x));
+            p.y = Mathf.Max(BottomBoundary + halfH, Mathf.Min(TopBoundary - halfH, p.y));
+            return p;
         }
     }
 
@@ -97,6 +116,7 @@ namespace Com.LuisPedroFonseca.ProCamera2D
     public class Room
     {
         public Rect Dimensions;
+        public float TransitionDuration = 1f;
     }
 
     public class ProCamera2DRooms : MonoBehaviour

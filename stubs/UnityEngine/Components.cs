@@ -25,6 +25,12 @@ namespace UnityEngine
     public class Material : Object
     {
         public Color color = Color.white;
+        internal readonly Dictionary<string, object> properties = new Dictionary<string, object>();
+
+        public void SetFloat(string name, float value) => properties[name] = value;
+        public float GetFloat(string name) => properties.TryGetValue(name, out var v) && v is float f ? f : 0f;
+        public void SetTextureOffset(string name, Vector2 value) => properties[name + "_ST_Offset"] = value;
+        public Vector2 GetTextureOffset(string name) => properties.TryGetValue(name + "_ST_Offset", out var v) && v is Vector2 o ? o : Vector2.zero;
     }
 
     public class AudioClip : Object
@@ -107,6 +113,7 @@ namespace UnityEngine
         public Sprite sprite;
         public Color color = Color.white;
         public int sortingOrder;
+        public Material material = new Material();
     }
 }
 
@@ -123,7 +130,12 @@ namespace UnityEngine
         public string menuName { get; set; }
     }
 
-    public class Collider : Component { }
+    public class Collider : Component
+    {
+        public bool enabled = true;
+    }
+
+    public class BoxCollider : Collider { }
 }
 
 namespace UnityEngine
@@ -132,6 +144,7 @@ namespace UnityEngine
     public class Camera : Behaviour
     {
         public float orthographicSize = 5f;
+        public int cullingMask = -1;
 
         public static Camera main => Object.FindObjectsOfType<Camera>().FirstOrDefault(c => c.tag == "MainCamera");
 
@@ -140,6 +153,13 @@ namespace UnityEngine
             float unitsPerPixel = orthographicSize * 2 / Screen.height;
             Vector3 p = transform.position;
             return new Vector3(p.x + (position.x - Screen.width / 2f) * unitsPerPixel, p.y + (position.y - Screen.height / 2f) * unitsPerPixel, position.z);
+        }
+
+        public Vector3 WorldToScreenPoint(Vector3 position)
+        {
+            float pixelsPerUnit = Screen.height / (orthographicSize * 2);
+            Vector3 p = transform.position;
+            return new Vector3(Screen.width / 2f + (position.x - p.x) * pixelsPerUnit, Screen.height / 2f + (position.y - p.y) * pixelsPerUnit, position.z - p.z);
         }
     }
 }

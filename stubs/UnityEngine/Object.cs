@@ -68,6 +68,13 @@ namespace UnityEngine
             return found.ToArray();
         }
 
+        // 换场景时保留：SceneManager 不销毁它所在的根物体。
+        public static void DontDestroyOnLoad(Object target)
+        {
+            var go = target as GameObject ?? (target as Component)?.gameObject;
+            if (go != null) World.persistent.Add(go.transform.root.gameObject);
+        }
+
         internal virtual void OnDestroyed() { }
 
         internal object MemberwiseCloneOf() => MemberwiseClone();

@@ -37,6 +37,7 @@ namespace UnityEngine
         public float gravityScale = 1f;
         public RigidbodyType2D bodyType;
         public RigidbodyConstraints2D constraints;
+        public bool simulated = true;
 
 
         // 力按质量 1 在一个固定步内作用。
@@ -47,7 +48,7 @@ namespace UnityEngine
 
         internal void Step(float dt)
         {
-            if (bodyType == RigidbodyType2D.Static) return;
+            if (bodyType == RigidbodyType2D.Static || !simulated) return;
             if (bodyType == RigidbodyType2D.Dynamic) velocity += Physics2D.gravity * gravityScale * dt;
             if ((constraints & RigidbodyConstraints2D.FreezePositionX) != 0) velocity.x = 0;
             if ((constraints & RigidbodyConstraints2D.FreezePositionY) != 0) velocity.y = 0;
@@ -126,6 +127,14 @@ namespace UnityEngine
         internal override Vector2 LocalSize => EdgeCollider2D.Extent(points);
     }
 
+    // 铰链只记下连接关系，不做求解。
+    public class HingeJoint2D : Behaviour
+    {
+        public Rigidbody2D connectedBody;
+        public Vector2 anchor, connectedAnchor;
+        public bool autoConfigureConnectedAnchor = true;
+    }
+
     public class Collision2D
     {
         public Collider2D collider { get; internal set; }
@@ -153,7 +162,7 @@ namespace UnityEngine
         }
 
         static Collider2D[] Colliders() => World.objects.Where(g => g.activeInHierarchy)
-            .SelectMany(g => g.components.OfType<Collider2D>()).Where(c => c.enabled).ToArray();
+            .SelectMany(g => g.components.OfType<Collider2D>()).Where(c => c.enabled && (c.attachedRigidbody == null || c.attachedRigidbody.simulated)).ToArray();
 
         // 一个固定步：移动刚体，再比较重叠，送出进入/停留/离开消息。
         internal static void Step()

@@ -33,7 +33,7 @@ namespace UnityEngine.SceneManagement
             if (pending == null) return;
             active = pending.Value;
             pending = null;
-            foreach (var go in World.objects.Where(g => g.transform.parent == null).ToArray())
+            foreach (var go in World.objects.Where(g => g.transform.parent == null && !World.persistent.Contains(g)).ToArray())
                 World.DestroyNow(go);
         }
     }

@@ -98,10 +98,13 @@ namespace UnityEngine
         public static void DeleteAll() => store.Clear();
     }
 
+    public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
+
     public static class Application
     {
         public static string persistentDataPath { get; internal set; } = Path.GetTempPath();
         public static bool quitRequested { get; internal set; }
+        public static NetworkReachability internetReachability { get; internal set; }
 
         public static void Quit() => quitRequested = true;
 
@@ -175,5 +178,8 @@ namespace UnityEngine
         public static float Range(float minInclusive, float maxInclusive) => minInclusive + (maxInclusive - minInclusive) * (float)rng.NextDouble();
 
         public static int Range(int minInclusive, int maxExclusive) => maxExclusive <= minInclusive ? minInclusive : rng.Next(minInclusive, maxExclusive);
+
+        [Obsolete("Use Random.Range instead")]
+        public static float RandomRange(float minInclusive, float maxInclusive) => Range(minInclusive, maxInclusive);
     }
 }

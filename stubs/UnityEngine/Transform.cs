@@ -60,6 +60,8 @@ namespace UnityEngine
 
         public Transform FindChild(string n) => Find(n);
 
+        public Transform root => parentTransform == null ? this : parentTransform.root;
+
         public Vector3 position
         {
             get => parentTransform == null ? localPosition
@@ -80,6 +82,8 @@ namespace UnityEngine
         }
 
         public Vector3 lossyScale => parentTransform == null ? localScale : Vector3.Scale(parentTransform.lossyScale, localScale);
+
+        public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
 
         public Vector3 localEulerAngles { get => localRotation.eulerAngles; set => localRotation = Quaternion.Euler(value); }
 

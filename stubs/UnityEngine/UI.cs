@@ -1,4 +1,4 @@
-// Stand-in for Unity's UI package (UnityEngine.UI) and Canvas: Graphic, Image, Text, Button, Slider, Toggle as plain
+// Stand-in for Unity's UI package (UnityEngine.UI) and Canvas: Graphic, Image, Text, Button, Slider, Toggle, ScrollRect as plain
 // components; a Button is clicked by the host (Host.Click), which invokes onClick. Not Unity's code.
 using UnityEngine.Events;
 
@@ -27,6 +27,8 @@ namespace UnityEngine.UI
         public string text = "";
         public Font font;
     }
+
+    public class ScrollRect : MonoBehaviour { }
 
     public class Selectable : MonoBehaviour
     {

@@ -18,6 +18,7 @@ namespace UnityEngine
         static readonly List<(Object obj, float due)> destroys = new List<(Object, float)>();
         static readonly List<Invocation> invokes = new List<Invocation>();
         internal static readonly List<Coroutine> coroutines = new List<Coroutine>();
+        internal static readonly HashSet<GameObject> persistent = new HashSet<GameObject>();
         static readonly Dictionary<(Type, string, int), MethodInfo> methods = new Dictionary<(Type, string, int), MethodInfo>();
         static float fixedClock;
 
@@ -30,7 +31,7 @@ namespace UnityEngine
 
         internal static void Reset()
         {
-            objects.Clear(); tickers.Clear(); destroys.Clear(); invokes.Clear(); coroutines.Clear();
+            objects.Clear(); tickers.Clear(); destroys.Clear(); invokes.Clear(); coroutines.Clear(); persistent.Clear();
             fixedClock = 0;
         }
 

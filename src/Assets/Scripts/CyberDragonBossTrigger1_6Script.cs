@@ -1,8 +1,6 @@
 using Com.LuisPedroFonseca.ProCamera2D;
 using DG.Tweening;
-using UnityEngine.EventSystems;
 using UnityEngine;
-using DG.Tweening.Core;
 public class CyberDragonBossTrigger1_6Script : MonoBehaviour
 {
     [SerializeField] private Nell_Script nell_Script;

@@ -3,7 +3,7 @@ using UnityEngine;
 //对话框的打字设定，以及服装店1-4最后几句（Shop-1-D20~D24）。
 public partial class TalkBoxGroupScript : MonoBehaviour
 {
-    private float time;//距离下一个字的时间
+    protected float time;//距离下一个字的时间（TalkBoxGroupCanMoveScript 也倒数它）
     private float typeSpeed = 3f;//打字速度：3为正常速度（每0.05秒一个字）
     private bool isFastRead;//打字中按键可直接显示整句
     public bool isCannotMove = true;//对话中Nell不能左右移动
