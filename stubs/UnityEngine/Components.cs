@@ -146,7 +146,7 @@ namespace UnityEngine
         public float orthographicSize = 5f;
         public int cullingMask = -1;
 
-        public static Camera main => Object.FindObjectsOfType<Camera>().FirstOrDefault(c => c.tag == "MainCamera");
+        public static Camera main => Object.FindObjectsOfType<Camera>().FirstOrDefault(c => c.enabled && c.tag == "MainCamera");
 
         public Vector3 ScreenToWorldPoint(Vector3 position)
         {

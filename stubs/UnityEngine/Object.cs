@@ -63,7 +63,7 @@ namespace UnityEngine
                 if (!go.activeInHierarchy) continue;
                 if (go is T g) found.Add(g);
                 foreach (var c in go.components)
-                    if (c is T t && (!(c is Behaviour b) || b.enabled)) found.Add(t);
+                    if (c is T t) found.Add(t);
             }
             return found.ToArray();
         }
@@ -295,6 +295,12 @@ namespace UnityEngine
                         if (copy.Rank == 1)
                             for (int i = 0; i < copy.Length; i++)
                                 if (copy.GetValue(i) is Object e && map.TryGetValue(e, out var m)) copy.SetValue(m, i);
+                        f.SetValue(clone, copy);
+                    }
+                    else if (value is System.Collections.IList list && value.GetType().IsGenericType && value.GetType().GetGenericTypeDefinition() == typeof(List<>))
+                    {
+                        var copy = (System.Collections.IList)Activator.CreateInstance(value.GetType());
+                        foreach (var e in list) copy.Add(e is Object o2 && map.TryGetValue(o2, out var m) ? m : e);
                         f.SetValue(clone, copy);
                     }
                 }

@@ -24,6 +24,8 @@ namespace UnityEngine
         public static float timeScale = 1f;
         public static float fixedDeltaTime = 0.02f;
         public static float time { get; private set; }
+        internal static float levelLoaded;
+        public static float timeSinceLevelLoad => time - levelLoaded;
         public static float realtimeSinceStartup { get; private set; }
         public static float unscaledDeltaTime => FrameTime;
         public static float deltaTime => inFixedStep ? fixedDeltaTime : frameDelta;
@@ -31,7 +33,7 @@ namespace UnityEngine
 
         internal static void Reset()
         {
-            time = realtimeSinceStartup = frameDelta = 0; frameCount = 0; timeScale = 1f; fixedDeltaTime = 0.02f; inFixedStep = false;
+            time = realtimeSinceStartup = frameDelta = levelLoaded = 0; frameCount = 0; timeScale = 1f; fixedDeltaTime = 0.02f; inFixedStep = false;
         }
 
         internal static void BeginFrame()

@@ -24,7 +24,7 @@ public class NewGameButtonScript : MonoBehaviour
     {
         JsonPath = Application.persistentDataPath + (number == 1 ? "/DataX.json" : number == 2 ? "/DataY.json" : "/DataZ.json");
         isUse = File.Exists(JsonPath);
-        text.text = isUse ? "存档" + number : "新游戏";
+        text.text = isUse ? "存档" + "一二三"[number - 1] : "新游戏";//与 ContinueButtonScript 的存档名相同
     }
 
     public void ButtonClick()
