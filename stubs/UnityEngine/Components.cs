@@ -44,7 +44,8 @@ namespace UnityEngine
     public class AudioSource : Behaviour, ITicking
     {
         public AudioClip clip;
-        public float volume = 1f;
+        float level = 1f;
+        public float volume { get => level; set => level = Mathf.Clamp01(value); }
         public float pitch = 1f;
         float playedTime;
         bool playing, paused;
