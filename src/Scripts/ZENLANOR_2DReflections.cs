@@ -1,7 +1,6 @@
 namespace CalvoVio {
     using System.Collections.Generic;
     using UnityEngine;
-    using UnityEngine.Serialization;
     using UnityEngine.Rendering;
     using UnityEngine.Rendering.Universal;
 

@@ -6,8 +6,9 @@ using System.Linq;
 
 namespace UnityEngine
 {
-    public class Texture2D : Object
+    public class Texture2D : Texture
     {
+        public static Texture2D blackTexture { get; } = new Texture2D(4, 4) { name = "black" };
         public int width { get; }
         public int height { get; }
         public Texture2D(int width, int height) { this.width = width; this.height = height; }
@@ -16,8 +17,12 @@ namespace UnityEngine
     public class Sprite : Object
     {
         public Texture2D texture { get; private set; }
+        public Rect rect { get; private set; }
+        public Vector2 pivot { get; private set; }
 
-        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot) => new Sprite { texture = texture, name = texture.name };
+        // pivot 给的是 0..1，Sprite.pivot 按像素记。
+        public static Sprite Create(Texture2D texture, Rect rect, Vector2 pivot)
+            => new Sprite { texture = texture, name = texture.name, rect = rect, pivot = new Vector2(pivot.x * rect.width, pivot.y * rect.height) };
     }
 
     public class Font : Object { }
@@ -28,6 +33,8 @@ namespace UnityEngine
         internal readonly Dictionary<string, object> properties = new Dictionary<string, object>();
 
         public void SetFloat(string name, float value) => properties[name] = value;
+        public void SetTexture(string name, Texture value) => properties[name] = value;
+        public bool HasProperty(string name) => properties.ContainsKey(name);
         public float GetFloat(string name) => properties.TryGetValue(name, out var v) && v is float f ? f : 0f;
         public void SetTextureOffset(string name, Vector2 value) => properties[name + "_ST_Offset"] = value;
         public Vector2 GetTextureOffset(string name) => properties.TryGetValue(name + "_ST_Offset", out var v) && v is Vector2 o ? o : Vector2.zero;
@@ -104,9 +111,10 @@ namespace UnityEngine
         void ITicking.Tick() => stateTime += (updateMode == AnimatorUpdateMode.UnscaledTime ? Time.unscaledDeltaTime : Time.deltaTime) * speed;
     }
 
-    public class Renderer : Component
+    public partial class Renderer : Component
     {
         public bool enabled = true;
+        public Material material = new Material();
     }
 
     public class SpriteRenderer : Renderer
@@ -114,7 +122,6 @@ namespace UnityEngine
         public Sprite sprite;
         public Color color = Color.white;
         public int sortingOrder;
-        public Material material = new Material();
     }
 }
 
@@ -142,7 +149,7 @@ namespace UnityEngine
 namespace UnityEngine
 {
     // 正交相机：屏幕坐标与世界坐标按 orthographicSize 与 Screen 大小换算。
-    public class Camera : Behaviour
+    public partial class Camera : Behaviour
     {
         public float orthographicSize = 5f;
         public int cullingMask = -1;

@@ -13,6 +13,12 @@ namespace UnityEngine
         string objectName;
 
         public virtual string name { get => objectName; set => objectName = value; }
+        public HideFlags hideFlags;
+
+        // 每个对象一个不变的编号（复制品另有编号）。
+        static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Object, object> ids = new System.Runtime.CompilerServices.ConditionalWeakTable<Object, object>();
+        static int lastId;
+        public int GetInstanceID() => (int)ids.GetValue(this, o => --lastId);
 
         static bool IsNull(Object o) => o is null || o.destroyed;
 
@@ -53,6 +59,11 @@ namespace UnityEngine
         {
             if (IsNull(obj)) return;
             World.ScheduleDestroy(obj, t);
+        }
+
+        public static void DestroyImmediate(Object obj)
+        {
+            if (!IsNull(obj)) World.DestroyNow(obj);
         }
 
         public static T[] FindObjectsOfType<T>() where T : Object

@@ -29,7 +29,7 @@ namespace UnityEngine
         public static float realtimeSinceStartup { get; private set; }
         public static float unscaledDeltaTime => FrameTime;
         public static float deltaTime => inFixedStep ? fixedDeltaTime : frameDelta;
-        internal static int frameCount { get; private set; }
+        public static int frameCount { get; private set; }
 
         internal static void Reset()
         {
@@ -106,6 +106,7 @@ namespace UnityEngine
     {
         public static string persistentDataPath { get; internal set; } = Path.GetTempPath();
         public static bool quitRequested { get; internal set; }
+        public static bool isPlaying => true; // 替身只有运行模式，没有编辑器
         public static NetworkReachability internetReachability { get; internal set; }
 
         public static void Quit() => quitRequested = true;

@@ -94,6 +94,24 @@ namespace UnityEngine
             set => rotation = Quaternion.Euler(0, 0, Mathf.Atan2(value.y, value.x) * Mathf.Rad2Deg);
         }
 
+        public Vector3 forward => rotation * Vector3.forward;
+
+        public Vector3 TransformPoint(Vector3 p) => position + rotation * Vector3.Scale(lossyScale, p);
+
+        public Vector3 InverseTransformPoint(Vector3 p)
+        {
+            Vector3 local = Quaternion.Inverse(rotation) * (p - position), s = lossyScale;
+            return new Vector3(Div(local.x, s.x), Div(local.y, s.y), Div(local.z, s.z));
+        }
+
+        // 绕经过 point 的轴转 angle 度：位置与朝向一起转。
+        public void RotateAround(Vector3 point, Vector3 axis, float angle)
+        {
+            Quaternion q = Quaternion.AngleAxis(angle, axis);
+            position = point + q * (position - point);
+            rotation = q * rotation;
+        }
+
         public void Translate(float x, float y, float z) => position += rotation * new Vector3(x, y, z);
 
         public void Rotate(Vector3 eulers) => localRotation = localRotation * Quaternion.Euler(eulers);

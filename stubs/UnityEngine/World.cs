@@ -152,6 +152,7 @@ namespace UnityEngine
             Broadcast("LateUpdate");
             foreach (var d in destroys.ToArray())
                 if (d.due <= Time.time + 1e-4f) { destroys.Remove(d); DestroyNow(d.obj); }
+            RenderLoop.Frame();
             SceneManagement.SceneManager.FinishLoad();
             Input.EndFrame();
         }
