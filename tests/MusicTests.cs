@@ -71,6 +71,26 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void StartingAnotherStageStopsTheOldMusicAndTheNewStagePlaysItsOwn()
+        {
+            Host.BuildScenes("Title", "Menu", "1-1", "1-2");
+            SceneManager.sceneLoaded += (scene, mode) => Music("StageBGM", typeof(StageBGMLoopPlaybackScript));
+            SceneManager.LoadScene("1-1");
+            Host.Run(2 / 60f);
+            var first = StageMusic().Single().GetComponent<AudioSource>();
+            var map = SceneBuilder.With(new GameObject("StageTilemap").AddComponent<StageTilemapScript>(), "stageNumber", "1-2");
+            map.enabled = false;
+
+            map.StartStage();
+            Host.Run(2 / 60f);
+            Assert.Equal("1-2", SceneManager.GetActiveScene().name);
+            Assert.False(first.isPlaying);
+            var second = StageMusic().Single(m => m.GetComponent<AudioSource>() != first).GetComponent<AudioSource>();
+            Assert.True(second.isPlaying);
+            Assert.Equal(1, PlayerPrefs.GetInt("BGM_Loop"));
+        }
+
+        [Fact]
         public void ReduceBgmLowersTheNamedMusicThenDestroysItAndEndsTheLoop()
         {
             var bgm = Music("StageBGM", typeof(StageBGMLoopPlaybackScript));
