@@ -1,6 +1,6 @@
 // Stand-in for Unity's player loop: Awake/OnEnable/Start, FixedUpdate every 0.02 s of game time,
-// Update, Invoke and coroutines, tickers (animators, audio, tweens), LateUpdate, then pending destroys
-// and scene loads. Messages are found by name with reflection, as Unity does. Not Unity's code.
+// Update, Invoke and coroutines, tickers (animators, audio, tweens), LateUpdate, then pending destroys,
+// camera rendering (Rendering.cs) and scene loads. Messages are found by name with reflection, as Unity does. Not Unity's code.
 using System;
 using System.Collections;
 using System.Collections.Generic;
