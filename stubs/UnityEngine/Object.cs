@@ -13,6 +13,12 @@ namespace UnityEngine
         string objectName;
 
         public virtual string name { get => objectName; set => objectName = value; }
+        public HideFlags hideFlags;
+
+        // 每个对象一个不变的编号（复制品另有编号）。
+        static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Object, object> ids = new System.Runtime.CompilerServices.ConditionalWeakTable<Object, object>();
+        static int lastId;
+        public int GetInstanceID() => (int)ids.GetValue(this, o => --lastId);
 
         static bool IsNull(Object o) => o is null || o.destroyed;
 
@@ -55,6 +61,11 @@ namespace UnityEngine
             World.ScheduleDestroy(obj, t);
         }
 
+        public static void DestroyImmediate(Object obj)
+        {
+            if (!IsNull(obj)) World.DestroyNow(obj);
+        }
+
         public static T[] FindObjectsOfType<T>() where T : Object
         {
             var found = new List<T>();
@@ -63,7 +74,7 @@ namespace UnityEngine
                 if (!go.activeInHierarchy) continue;
                 if (go is T g) found.Add(g);
                 foreach (var c in go.components)
-                    if (c is T t && (!(c is Behaviour b) || b.enabled)) found.Add(t);
+                    if (c is T t) found.Add(t);
             }
             return found.ToArray();
         }
@@ -295,6 +306,12 @@ namespace UnityEngine
                         if (copy.Rank == 1)
                             for (int i = 0; i < copy.Length; i++)
                                 if (copy.GetValue(i) is Object e && map.TryGetValue(e, out var m)) copy.SetValue(m, i);
+                        f.SetValue(clone, copy);
+                    }
+                    else if (value is System.Collections.IList list && value.GetType().IsGenericType && value.GetType().GetGenericTypeDefinition() == typeof(List<>))
+                    {
+                        var copy = (System.Collections.IList)Activator.CreateInstance(value.GetType());
+                        foreach (var e in list) copy.Add(e is Object o2 && map.TryGetValue(o2, out var m) ? m : e);
                         f.SetValue(clone, copy);
                     }
                 }

@@ -24,14 +24,16 @@ namespace UnityEngine
         public static float timeScale = 1f;
         public static float fixedDeltaTime = 0.02f;
         public static float time { get; private set; }
+        internal static float levelLoaded;
+        public static float timeSinceLevelLoad => time - levelLoaded;
         public static float realtimeSinceStartup { get; private set; }
         public static float unscaledDeltaTime => FrameTime;
         public static float deltaTime => inFixedStep ? fixedDeltaTime : frameDelta;
-        internal static int frameCount { get; private set; }
+        public static int frameCount { get; private set; }
 
         internal static void Reset()
         {
-            time = realtimeSinceStartup = frameDelta = 0; frameCount = 0; timeScale = 1f; fixedDeltaTime = 0.02f; inFixedStep = false;
+            time = realtimeSinceStartup = frameDelta = levelLoaded = 0; frameCount = 0; timeScale = 1f; fixedDeltaTime = 0.02f; inFixedStep = false;
         }
 
         internal static void BeginFrame()
@@ -104,6 +106,7 @@ namespace UnityEngine
     {
         public static string persistentDataPath { get; internal set; } = Path.GetTempPath();
         public static bool quitRequested { get; internal set; }
+        public static bool isPlaying => true; // 替身只有运行模式，没有编辑器
         public static NetworkReachability internetReachability { get; internal set; }
 
         public static void Quit() => quitRequested = true;
