@@ -223,6 +223,8 @@ namespace Game.Tests
         [Fact]
         public void TheExitTriggerFreezesNellFadesTheShopMusicAndLeavesForTheMenu()
         {
+            PlayerPrefs.SetInt("VolumeSilence", 1);
+            PlayerPrefs.SetFloat("Volume", 1f);
             var s = new SceneBuilder();
             var nell = IdleNell(s, new Vector3(-10, 0, 0));
             var bgm = Sound(s, "ShopBGM");

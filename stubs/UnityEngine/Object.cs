@@ -13,7 +13,7 @@ namespace UnityEngine
         string objectName;
 
         public virtual string name { get => objectName; set => objectName = value; }
-        public HideFlags hideFlags;
+        public HideFlags hideFlags { get; set; }
 
         // 每个对象一个不变的编号（复制品另有编号）。
         static readonly System.Runtime.CompilerServices.ConditionalWeakTable<Object, object> ids = new System.Runtime.CompilerServices.ConditionalWeakTable<Object, object>();
