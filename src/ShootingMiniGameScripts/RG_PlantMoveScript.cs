@@ -36,7 +36,7 @@ public class RG_PlantMoveScript : MonoBehaviour
 		collision.transform.parent = base.transform;
 		if (collision.transform.name == "Nell")
 		{
-			base.GetComponent<Nell_Script>().isUseSpLayer = true;
+			collision.gameObject.GetComponent<Nell_Script>().isUseSpLayer = true;
 		}
 	}
 
@@ -45,7 +45,7 @@ public class RG_PlantMoveScript : MonoBehaviour
 		collision.transform.parent = null;
 		if (collision.transform.name == "Nell")
 		{
-			base.GetComponent<Nell_Script>().isUseSpLayer = false;
+			collision.gameObject.GetComponent<Nell_Script>().isUseSpLayer = false;
 		}
 	}
 

@@ -138,8 +138,9 @@ namespace UnityEngine
     public class Collision2D
     {
         public Collider2D collider { get; internal set; }
-        public GameObject gameObject => collider.gameObject;
-        public Transform transform => collider.transform;
+        // 与引擎相同：碰到的碰撞体挂在刚体下时，gameObject / transform 是刚体所在的物体。
+        public GameObject gameObject => collider.attachedRigidbody != null ? collider.attachedRigidbody.gameObject : collider.gameObject;
+        public Transform transform => gameObject.transform;
     }
 
     public struct RaycastHit2D
