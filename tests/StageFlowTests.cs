@@ -20,8 +20,6 @@ namespace Game.Tests
 
         static bool Playing(Animator anim, string state) => anim.GetCurrentAnimatorStateInfo(0).IsName(state);
 
-        static Animator FadeAnim(FadeInOutScript fade) => fade.transform.Find("FadeAnim").GetComponent<Animator>();
-
         static BGMVolumeCtrlScript Bgm(SceneBuilder s, string name)
         {
             var bgm = P.Sound(s, name);
@@ -89,9 +87,9 @@ namespace Game.Tests
             Assert.True(bgm2.adjustVolume < 0.1f);                // the music fades out
             Assert.NotNull(GameObject.Find("Particle0"));
             Assert.Equal(new[] { 40f, 80f }, banners.Select(b => b.transform.localPosition.x));
-            Assert.False(Playing(FadeAnim(fade), "NewFadeIn1"));
+            Assert.False(Playing(P.FadeAnim(fade), "NewFadeIn1"));
             Host.Run(1.5f);
-            Assert.True(Playing(FadeAnim(fade), "NewFadeIn1"));
+            Assert.True(Playing(P.FadeAnim(fade), "NewFadeIn1"));
             Host.Run(2f);
             Assert.Equal(1, SceneManager.GetActiveScene().buildIndex);
         }
@@ -119,7 +117,7 @@ namespace Game.Tests
             Assert.Equal(0, PlayerPrefs.GetInt("CitySceneClear"));
 
             Host.Run(3.1f);
-            Assert.True(Playing(FadeAnim(fade), "NewFadeIn1"));
+            Assert.True(Playing(P.FadeAnim(fade), "NewFadeIn1"));
             Host.Run(2f);
             Assert.Equal(1, PlayerPrefs.GetInt("CitySceneClear"));
             Assert.Equal(12, SceneManager.GetActiveScene().buildIndex);
@@ -205,19 +203,19 @@ namespace Game.Tests
             Host.Run(0.3f);
             Assert.True(hallEnemies.All(e => e.activeSelf));
             Host.Tap(InputControllerScript.UpKeyCode);            // not at the door: nothing
-            Assert.False(FadeAnim(fade).gameObject.activeSelf);
+            Assert.False(P.FadeAnim(fade).gameObject.activeSelf);
 
             nell.transform.position = Vector3.zero;
             Host.Run(0.1f);
             Host.Tap(InputControllerScript.UpKeyCode);
-            Assert.True(Playing(FadeAnim(fade), "NewFadeIn1"));
+            Assert.True(Playing(P.FadeAnim(fade), "NewFadeIn1"));
             Assert.False(nell.isCanCtrlMoveSys || nell.hurtArea.gameObject.activeSelf);
             Host.Run(1f);
             Assert.Equal(new Vector3(52, 0, 0), nell.transform.position);
             Assert.Equal(-1f, nell.transform.localScale.x);
             Assert.DoesNotContain(hallEnemies, e => e.activeSelf);
             Host.Run(0.5f);
-            Assert.True(Playing(FadeAnim(fade), "NewFadeOut1"));
+            Assert.True(Playing(P.FadeAnim(fade), "NewFadeOut1"));
             Assert.True(nell.isCanCtrlMoveSys && nell.hurtArea.gameObject.activeSelf);
             Assert.True(shopEnemies.All(e => e.activeSelf));
         }

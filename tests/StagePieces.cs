@@ -51,6 +51,8 @@ namespace Game.Tests
             return SceneBuilder.With(fade, "animNew", s.Add<Animator>(name + "Anim", fade.transform, false));
         }
 
+        internal static Animator FadeAnim(FadeInOutScript fade) => fade.transform.Find(fade.name + "Anim").GetComponent<Animator>();
+
         internal static CameraFollow CameraFollow(SceneBuilder s)
         {
             var follow = s.Add<CameraFollow>("CameraFollow");
