@@ -133,6 +133,33 @@ namespace Game.Tests
         }
 
         [Fact]
+        public void TrapsSetTheSpikeGroupMovingAndFellTheTree()
+        {
+            var s = Scene();
+            var nell = P.Nell(s, new Vector3(-20, 0, 0));
+            var group = s.Add<SpikeGroup4_4Script>("SpikeGroup4_4");
+            group.enabled = false;
+            var rumble = P.Sound(s, "SpikeSound");
+            var groupTrap = Trap(s, 0, "4-3", group.gameObject, rumble.gameObject);
+            var tree = s.Add<TreeFellScript1_3>("Tree");
+            var crack = P.Sound(s, "TreeSound");
+            Trap(s, 10, "3-4", tree.gameObject, crack.gameObject);
+            s.Load();
+            Host.Run(0.5f);
+            Assert.Equal(Vector3.zero, group.transform.position);
+
+            StepTo(nell, 0, 0.5f);
+            Assert.True(group.enabled && rumble.isPlaying);
+            Assert.NotEqual(Vector3.zero, group.transform.position);
+            Assert.False(groupTrap);
+
+            StepTo(nell, 10);
+            Assert.True(crack.isPlaying);
+            Host.Run(1.5f);
+            Assert.Equal(270f, tree.transform.eulerAngles.z, 2);
+        }
+
+        [Fact]
         public void AFireballBreaksTheStoneWhichTipsTheSpikeGroupDown()
         {
             var s = Scene();
