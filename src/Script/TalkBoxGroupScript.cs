@@ -1236,7 +1236,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
 			readNumber = "Shop-1-C4";
                       TextHaveImage();
 			    Shop_1_C4();	
-			targetObj[1].GetComponent<ShopScenesScripted1_3>().Action3();
+			targetObj[2].GetComponent<ShopScenesScripted1_3>().Action3();
 		}
         if (_readNumber == "Shop-1-C4"){
 			readNumber = "Shop-1-C5";
@@ -1247,7 +1247,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour {
 			readNumber = "Shop-1-C6";
                       TextHaveImage();
 			    Shop_1_C6();	
-			targetObj[1].GetComponent<ShopScenesScripted1_3>().Action4();
+			targetObj[2].GetComponent<ShopScenesScripted1_3>().Action4();
 
 		}
         if (_readNumber == "Shop-1-C6"){
