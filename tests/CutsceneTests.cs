@@ -158,5 +158,168 @@ namespace Game.Tests
             Assert.True(Playing(sh.leoFace, "Talkoffended"));
             Assert.True(Playing(sh.nellBody, "Idle"));
         }
+    
+
+        // ---- the city ----
+
+        static Text Caption(SceneBuilder s, string name, Transform parent = null)
+        {
+            var t = s.Add<Text>(name, parent, false);
+            t.color = new Color(1, 1, 1, 0);
+            return t;
+        }
+
+        // The city's opening: the camera pans left while captions (English or Chinese, each fading in as
+        // it shows) come and go, then ProCamera2D takes the camera over.
+        [Fact]
+        public void TheCityOpeningPansTheCameraShowsAndFadesItsCaptionsThenHandsOverTheCamera()
+        {
+            PlayerPrefs.SetInt("Language", 1);
+            var s = new SceneBuilder();
+            var camera = s.Obj("Main Camera");
+            var pro = camera.AddComponent<ProCamera2D>();
+            pro.enabled = false;
+            GameObject[] Captions(string lang) => Enumerable.Range(0, 11).Select(i => i == 5
+                ? s.Add<Image>(lang + i, active: false).gameObject
+                : Caption(s, lang + i).gameObject).ToArray();
+            var ch = Captions("ch");
+            var en = Captions("en");
+            SceneBuilder.With(ch[0].AddComponent<CityTestShowScript>(), "showTime", 1f, "keepTime", 5f, "hideTime", 1f, "targetPositionX", 30f);
+            SceneBuilder.With(s.Add<CitySceneScript>("CityScene"), "mainCamera", camera, "proCamera2D", pro,
+                "bgm_M", Sound(s, "BGM_M"), "chText", ch, "enText", en);
+            s.Load();
+
+            Host.Run(3f);
+            Assert.False(ch[0].activeSelf);
+            Host.Run(1.2f);
+            Assert.True(ch[0].activeSelf);
+            Assert.Equal(1, ch[0].GetComponent<Text>().color.a, 2);          // faded in over its second
+            Assert.Equal(-4.2f, camera.transform.position.x, 1);
+            Host.Run(5.9f);                                                 // 10.1 s
+            Assert.True(ch[1].activeSelf);
+            Host.Run(3.1f);                                                 // 13.2 s
+            Assert.Equal(0, ch[1].GetComponent<Text>().color.a, 2);
+            Host.Run(7.7f);                                                 // 20.9 s
+            Assert.False(pro.enabled);
+            Assert.InRange(camera.transform.position.x, -20, -19);
+            Host.Run(0.2f);
+            Assert.True(pro.enabled);
+            Assert.Equal(-20, camera.transform.position.x, 3);
+            Host.Run(11.1f);
+            Assert.True(new[] { 0, 1, 2, 3, 4, 6, 7, 10 }.All(i => ch[i].activeSelf));
+            Assert.DoesNotContain(en, t => t.activeSelf);
+        }
+
+        [Fact]
+        public void TheCityTitleSlidesInAndAfterSixSecondsSlidesOutAndCloses()
+        {
+            var s = new SceneBuilder();
+            var group = s.Obj("TitleGroup");
+            var title = s.Add<Image>("Title", group.transform);
+            title.transform.localPosition = new Vector3(-100, 5, 0);
+            title.color = new Color(1, 1, 1, 0);
+            title.gameObject.AddComponent<CityTitleShowScript>();
+            s.Load();
+            Host.Run(0.4f);
+            Assert.Equal(47, title.transform.localPosition.x, 3);
+            Assert.Equal(1, title.color.a, 3);
+            Host.Run(6f);
+            Assert.Equal(67, title.transform.localPosition.x, 3);
+            Assert.Equal(0, title.color.a, 3);
+            Assert.True(group.activeSelf);
+            Host.Run(1.5f);
+            Assert.False(group.activeSelf);
+        }
+
+        class Street
+        {
+            public TalkBoxGroupScript box;
+            public GameObject[] sp1, sp2;
+            public Text[] sp1Texts, sp2Texts;
+            public Text caption;
+            public Animator kusaka, anne;
+        }
+
+        // The street scene of the city chapter (CitySceneAnimation1): Anne and Kusaka, the camera, the
+        // special texts (one per language, each with its letters), the sounds and the fade to the next scene.
+        static Street LoadStreet()
+        {
+            var s = new SceneBuilder();
+            var st = new Street();
+            Shaker(s);
+            var nell = TalkRig.Nell(s);
+            var scene = s.Obj("CitySceneAnimation1");
+            st.box = TalkRig.Box<TalkBoxGroupScript>(s, nell.GetComponent<Rigidbody2D>(), scene);
+            st.caption = s.Add<Text>("Caption");
+            var spGroup = s.Obj("SPText1Group");
+            st.sp1 = Enumerable.Range(0, 3).Select(i => s.Obj("SPText1_" + i, spGroup.transform, false)).ToArray();
+            st.sp2 = Enumerable.Range(0, 3).Select(i => s.Obj("SPText2_" + i, active: false)).ToArray();
+            st.sp1Texts = Enumerable.Range(0, 4).Select(i => Caption(s, "Letter" + i, st.sp1[1].transform)).ToArray();
+            st.sp2Texts = Enumerable.Range(0, 5).Select(i => Caption(s, "Word" + i, st.sp2[1].transform)).ToArray();
+            SceneBuilder.With(st.sp1[1].AddComponent<CitySceneAnimation1SPText1>(), "text", st.sp1Texts.Select(t => t.gameObject).ToArray());
+            SceneBuilder.With(st.sp2[1].AddComponent<CitySceneAnimation1SPText2>(), "text", st.sp2Texts.Select(t => t.gameObject).ToArray());
+            var bgm2 = Sound(s, "BGM2");
+            bgm2.gameObject.AddComponent<BGMVolumeCtrlScript>();
+            var fade = s.Add<FadeInOutScript>("Fade");
+            SceneBuilder.With(fade, "animNew", s.Add<Animator>("NewFade", fade.transform));
+            SceneBuilder.With(scene.AddComponent<CitySceneAnimation1>(), "text", st.caption, "talkBoxGroup", st.box,
+                "backGround", s.Add<Image>("Background").gameObject, "cameraObject", s.Obj("Camera"), "bgm", Sound(s, "BGM"),
+                "bgm2", bgm2, "anneAnimator", st.anne = s.Add<Animator>("Anne"), "kusakaAnimator", st.kusaka = s.Add<Animator>("Kusaka"),
+                "anneSign", s.Obj("AnneSign", active: false), "spText1", st.sp1, "spText2", st.sp2,
+                "explosionSound", Sound(s, "Explosion"), "glassPower", s.Obj("GlassPower", active: false),
+                "glassSound", Sounds(s, "Glass", 1), "fadeInOutScript", fade);
+            s.Load();
+            return st;
+        }
+
+        static bool Loaded(int index) => UnityEngine.SceneManagement.SceneManager.GetActiveScene().buildIndex == index;
+
+        [Fact]
+        public void TheCityStreetSceneRunsItsStepsAndSpecialTextsThenLoadsTheNextScene()
+        {
+            PlayerPrefs.SetInt("Language", 1);
+            var st = LoadStreet();
+            Host.Run(3.1f);
+            Assert.Equal("几分钟前……", st.caption.text);
+            Host.Run(4f);
+            Assert.True(st.box.isShow);
+            Assert.Equal("City1-1-1", st.box.readNumber);
+
+            TalkRig.PlayUntil(st.box, () => st.sp1[1].activeSelf);          // Kusaka pushes Anne: the shout shows
+            Assert.True(Playing(st.kusaka, "Push"));
+            Assert.False(st.sp1[0].activeSelf || st.sp1[2].activeSelf);
+            Host.Run(0.2f);
+            Assert.Equal(new[] { true, false, false, false }, st.sp1Texts.Select(t => t.gameObject.activeSelf));
+            Host.Run(0.4f);
+            Assert.All(st.sp1Texts, t => Assert.True(t.gameObject.activeSelf));
+            Assert.True(Playing(st.anne, "Hurt"));
+
+            TalkRig.PlayUntil(st.box, () => st.sp2[1].activeSelf);
+            Assert.Equal("City1-1-42", st.box.readNumber);
+            Host.Run(0.15f);                                               // a word each tenth of a second
+            Assert.Equal(new[] { true, true, false, false, false }, st.sp2Texts.Select(t => t.gameObject.activeSelf));
+            Host.Run(0.4f);
+            Assert.All(st.sp2Texts, t => Assert.True(t.gameObject.activeSelf));
+            Assert.False(st.sp2[1].GetComponent<CitySceneAnimation1SPText2>().enabled);
+
+            TalkRig.PlayUntil(st.box, () => Loaded(13), 20);
+        }
+
+        [Fact]
+        public void TheSecondCitySceneTalksThenJumpsToItsNextScene()
+        {
+            var s = new SceneBuilder();
+            var nell = TalkRig.Nell(s);
+            var scene = s.Obj("CitySceneAnimation2");
+            var box = TalkRig.Box<TalkBoxGroupScript>(s, nell.GetComponent<Rigidbody2D>(), scene);
+            SceneBuilder.With(scene.AddComponent<CitySceneAnimation2>(), "talkBoxGroup", box);
+            s.Load();
+            Host.Run(2.1f);
+            Assert.Equal("City2-1-1", box.readNumber);
+            TalkRig.PlayUntil(box, () => !box.isShow);
+            Assert.False(Loaded(14));
+            Host.Run(2.1f);
+            Assert.True(Loaded(14));
+        }
     }
 }
