@@ -321,5 +321,139 @@ namespace Game.Tests
             Host.Run(2.1f);
             Assert.True(Loaded(14));
         }
+    
+
+        // ---- the beach ----
+
+        static GameObject Actor(SceneBuilder s, string name, float x, float y)
+        {
+            var go = s.Obj(name);
+            go.transform.position = new Vector3(x, y, 0);
+            go.AddComponent<Animator>();
+            go.AddComponent<SpriteRenderer>();
+            go.AddComponent<Rigidbody2D>().gravityScale = 0;
+            return go;
+        }
+
+        // The beach (SandSceneScript): the crab and the barrel, Nell (and her tail), Leo behind his mask on
+        // the boat, the shaking camera, the sea sound that fades and the fade back to the menu.
+        [Fact]
+        public void TheBeachSceneRunsItsStepsAndTalkThenReturnsToTheMenu()
+        {
+            PlayerPrefs.SetInt("Language", 1);
+            PlayerPrefs.SetInt("VolumeSilence", 1);
+            PlayerPrefs.SetFloat("Volume", 1);
+            var s = new SceneBuilder();
+            Shaker(s);
+            var crab = Actor(s, "Crabout", -8, -2);
+            var crabTarget = s.Obj("CraboutTarget");
+            var camera = s.Obj("Camera");
+            var pro = camera.AddComponent<ProCamera2D>();
+            pro.CameraTargets.Add(new CameraTarget());
+            var follow = camera.AddComponent<CameraFollow>();
+            follow.camera = camera;
+            var shakeCheck = camera.AddComponent<CameraShakeCheck>();
+            var shake = s.Obj("TargetShake");
+            var barrel = s.Obj("FloatingBarrel");
+            var explosion = s.Obj("Explosion", active: false);
+            var nell = Actor(s, "NellActor", -4, -1.8f);
+            var leo = Actor(s, "LeoActor", 8, 6);
+            var mask = s.Obj("LeoMask");
+            var sea = Sound(s, "Sea");
+            var volume = sea.gameObject.AddComponent<BGMVolumeCtrlScript>();
+            var fader = s.Obj("SeaFader");
+            var seaFade = SceneBuilder.With(s.Add<SandSoundFadeIn>("SandSoundFadeIn"), "bGMVolumeCtrlScript", volume, "target", fader);
+            var fade = s.Add<FadeInOutScript>("Fade");
+            var fadeAnim = s.Add<Animator>("NewFade", fade.transform);
+            SceneBuilder.With(fade, "animNew", fadeAnim);
+            var scene = s.Obj("SandScene");
+            var box = TalkRig.Box<TalkBoxGroupScript>(s, TalkRig.Nell(s).GetComponent<Rigidbody2D>(), scene, nell);
+            SceneBuilder.With(scene.AddComponent<SandSceneScript>(), "proCamera2D", pro,
+                "cameraTarget", new CameraTarget { TargetTransform = crabTarget.transform }, "crabout", crab, "craboutTar", crabTarget,
+                "cameraShakeCheck", shakeCheck, "cameraFollow", follow, "targetShake", shake, "sailboat", s.Obj("Sailboat"),
+                "floatingbarrel", barrel, "explosion", explosion, "nell", nell, "nellTail", Actor(s, "NellTail", -4, -1.8f),
+                "jumpSound", Sound(s, "Jump"), "littleJumpSound", Sound(s, "LittleJump"), "leo", leo,
+                "jumpBigSound", Sound(s, "JumpBig"), "leoMask", mask, "talkBoxGroupScript", box, "fadeAll", fade,
+                "sandSoundFadeIn", seaFade);
+            s.Load();
+
+            Host.Run(10f);
+            Assert.Same(crabTarget.transform, pro.CameraTargets[0].TargetTransform);
+            Assert.Equal(shake.transform.localPosition.x, follow.shakeForce, 2);   // the camera shakes as the target says
+            Assert.True(follow.isShake);
+            Host.Run(1.2f);
+            Assert.False(barrel.activeSelf);
+            Assert.True(explosion.activeSelf);
+            Assert.True(Playing(crab.GetComponent<Animator>(), "CraboutScare"));
+            Host.Run(1.3f);
+            Assert.False(crab.activeSelf);
+            Host.Run(5.1f);
+            Assert.Equal("Sand1-1-1", box.readNumber);
+
+            TalkRig.PlayUntil(box, () => box.readNumber == "Sand1-1-4");      // after her jump onto the rock
+            Assert.Equal(-1.8f, nell.transform.localPosition.y, 3);
+            Assert.Equal(0, nell.GetComponent<Rigidbody2D>().gravityScale);
+            TalkRig.PlayUntil(box, () => box.readNumber == "Sand1-1-6");      // Leo jumped off the boat
+            Assert.False(mask);
+            Assert.Equal(8.82f, leo.transform.position.x, 3);
+            Assert.Equal(-1.73f, leo.transform.position.y, 3);
+            Assert.Equal(0.3f, volume.adjustVolume, 3);
+
+            TalkRig.PlayUntil(box, () => Loaded(1));
+            Assert.True(Playing(fadeAnim, "NewFadeIn1"));
+            Assert.True(volume.adjustVolume < 0.3f);
+        }
+
+        [Fact]
+        public void TheBeachBackgroundScrollsEachFrameAndWrapsAround()
+        {
+            var s = new SceneBuilder();
+            var piece = s.Obj("Cloud");
+            piece.transform.localPosition = new Vector3(9.5f, 2, 0);
+            SceneBuilder.With(piece.AddComponent<SandSceneMoveScript>(), "speed", 0.1f, "targetPositon", 10f, "rePosition", -10f);
+            s.Load();
+            Host.Run(4 / 60f);
+            Assert.Equal(9.9f, piece.transform.localPosition.x, 3);
+            Host.Frame();
+            Assert.Equal(new Vector3(-10, 2, 0), piece.transform.localPosition);
+            Host.Frame();
+            Assert.Equal(-9.9f, piece.transform.localPosition.x, 3);
+        }
+    
+
+        // ---- small scene pieces ----
+
+        [Fact]
+        public void TheSunglassesShowTheirReadButtonTwoSecondsAfterTheyAppear()
+        {
+            var s = new SceneBuilder();
+            var button = s.Obj("ReadButton", active: false);
+            var glasses = s.Obj("SunGlasses", active: false);
+            SceneBuilder.With(glasses.AddComponent<SunGalss1_4Script>(), "readButton", button);
+            s.Load();
+            Host.Run(3f);
+            Assert.False(button.activeSelf);
+            glasses.SetActive(true);
+            Host.Run(1.9f);
+            Assert.False(button.activeSelf);
+            Host.Run(0.2f);
+            Assert.True(button.activeSelf);
+        }
+
+        [Fact]
+        public void TheCoffeeSceneSwapsItsAnimationOnceNellHasHerControlBack()
+        {
+            var s = new SceneBuilder();
+            var nell = TalkRig.Nell(s);
+            var takes = new[] { s.Obj("TakeCoffee"), s.Obj("AfterCoffee", active: false) };
+            SceneBuilder.With(s.Add<TakeCoffeT_1Script>("TakeCoffeT_1"), "nell_Script", nell, "animator", takes);
+            s.Load();
+            Host.Run(0.3f);                                                 // her start-up lock still holds
+            Assert.True(takes[0].activeSelf);
+            Assert.False(takes[1].activeSelf);
+            Host.Run(0.3f);
+            Assert.False(takes[0].activeSelf);
+            Assert.True(takes[1].activeSelf);
+        }
     }
 }
