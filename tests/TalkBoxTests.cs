@@ -103,5 +103,74 @@ namespace Game.Tests
             Assert.Equal("", box.readNumber);
             Assert.Equal("那是什么防护罩嘛，看起来很棘手的样子……得想办法处理掉那个……", box.text.text);
         }
+    
+
+        static void PressTwice()
+        {
+            Host.Tap(InputControllerScript.ActionKeyCode);               // one of two frames in a row has a fixed step
+            Host.Tap(InputControllerScript.ActionKeyCode);
+        }
+
+        [Fact]
+        public void ActionCompletesALineOnlyWhereTheLineAllowsFastReadAndNeverSkipsTheNextLine()
+        {
+            var box = Box(out _, out _);
+            Open(box, "T-S2-1");
+            TalkRig.Read(box);
+            Host.Run(0.1f);
+            PressTwice();                                                 // "T-S2-2" turns fast read off
+            Assert.Equal("T-S2-2", box.readNumber);
+            Assert.True(box.text.text.Length < 20);
+
+            box.ReadButton("Shop-1-C1");
+            TalkRig.Read(box);
+            Assert.Equal("Shop-1-C2", box.readNumber);
+            Host.Run(0.1f);
+            PressTwice();
+            Assert.Equal("Great work completing the trial, food and drinks are on the table over there. Please help yourself. ", box.text.text);
+            Assert.True(box.readButton.activeSelf);
+            Assert.Equal("Shop-1-C2", box.readNumber);                  // the second press fell in the quarter-second guard
+            Host.Run(0.3f);
+            Host.Tap(InputControllerScript.ActionKeyCode);
+            Assert.Equal("Shop-1-C3", box.readNumber);
+        }
+
+        [Fact]
+        public void ALineIdNoPieceHoldsOpensABlankBoxThatActionCannotClose()
+        {
+            var box = Box(out _, out var body);
+            Open(box, "Shop-1-Z9");
+            Host.Run(0.5f);
+            Assert.Equal("", box.text.text);
+            Assert.Equal("", box.readNumber);
+            Assert.True(box.readButton.activeSelf);
+            Host.Tap(InputControllerScript.ActionKeyCode);
+            Host.Run(0.5f);
+            Assert.True(box.isShow);
+            body.velocity = new Vector2(5, 0);
+            Host.Frame();
+            Assert.Equal(0, body.velocity.x);                             // Nell stays held until her caller closes it
+            box.isShow = false;
+            Host.Frame();
+            Assert.False(box.readButton.activeSelf);
+        }
+
+        // No Language key reads as 0, English, typed two letters a step; Chinese takes the box's second font.
+        [Theory]
+        [InlineData(-1, "There's certainly no way I can use the elevator", 20)]
+        [InlineData(1, "电梯现在肯定没办法坐了，好在这里还没有保安在守着……", 10)]
+        [InlineData(2, "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。", 10)]
+        public void TheLineComesInTheSavedLanguageEnglishWhenNoneIsSaved(int language, string line, int afterFifthOfASecond)
+        {
+            if (language >= 0) PlayerPrefs.SetInt("Language", language);
+            var box = Box(out _, out _);
+            var fonts = new[] { new Font { name = "Latin" }, new Font { name = "Chinese" } };
+            box.toFont = fonts;
+            Open(box, "CityStory1-1-1");
+            Host.Run(0.2f);
+            Assert.InRange(box.text.text.Length, afterFifthOfASecond - 2, afterFifthOfASecond + 1);
+            Assert.StartsWith(box.text.text, line);
+            Assert.Same(language == 1 ? fonts[1] : null, box.text.font);
+        }
     }
 }
