@@ -143,9 +143,10 @@ namespace Game.Tests
         }
     
 
-        // The talk box's chain for 1-3 turns to the 1-3 scene (the third target) at C4 and C6.
+        // The talk box's chain for 1-3 turns to the 1-3 scene (the third target) at C4 and C6; on the radio
+        // call Leo's face and the caller's sound-only portrait change with each line.
         [Fact]
-        public void TheShop13LinesSetLeoAndNellsPoses()
+        public void TheShop13LinesSetLeoAndNellsPosesAndTheSpeakersPortraits()
         {
             PlayerPrefs.SetInt("StageClear1-3", 1);
             PlayerPrefs.SetInt("StoryComplete1-1", 1);
@@ -157,6 +158,11 @@ namespace Game.Tests
             TalkRig.PlayUntil(sh.box, () => sh.box.readNumber == "Shop-1-C6");
             Assert.True(Playing(sh.leoFace, "Talkoffended"));
             Assert.True(Playing(sh.nellBody, "Idle"));
+            TalkRig.PlayUntil(sh.box, () => sh.box.readNumber == "Shop-1-C14");   // Leo on the radio: the portraits
+            Assert.True(TalkRig.Shown(sh.box.leoImage, 6) && TalkRig.Shown(sh.box.soundOnlyImage, 0));   // take turns
+            TalkRig.PlayUntil(sh.box, () => sh.box.readNumber == "Shop-1-C15");
+            Assert.True(TalkRig.Shown(sh.box.leoImage, 0) && TalkRig.Shown(sh.box.soundOnlyImage, 1));
+            Assert.True(TalkRig.Shown(sh.box.nellImage, 0));
         }
     
 
