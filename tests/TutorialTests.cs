@@ -9,28 +9,6 @@ namespace Game.Tests
     {
         public TutorialTests() => Host.Reset();
 
-        // The talk box as the UI canvas holds it: a RectTransform that widens to 448 when shown, its text
-        // panel with the two texts, Nell's portraits and the read button.
-        static TalkBoxGroupScript TalkBox(SceneBuilder s, Rigidbody2D nellBody)
-        {
-            var go = new GameObject("TalkBoxGroup", typeof(RectTransform));
-            go.SetActive(false);
-            var box = go.AddComponent<TalkBoxGroupScript>();
-            var panel = s.Obj("TalkBox", go.transform);
-            s.Obj("NellFaceGroup", panel.transform);
-            s.Obj("Image (2)", panel.transform);
-            box.text = s.Add<Text>("Text", panel.transform);
-            s.Add<Text>("TextNoImage", panel.transform);
-            box.textGroup = new Text[2];
-            box.UIGroup = s.Obj("UIGroup");
-            box.readButton = s.Obj("ReadButton", active: false);
-            box.nellRigidbody2D = nellBody;
-            box.nellImage = Enumerable.Range(0, 30).Select(i => s.Obj("NellImage" + i, panel.transform, false)).ToArray();
-            box.bangImage = box.leoImage = box.soundOnlyImage = new GameObject[0];
-            go.SetActive(true);
-            return box;
-        }
-
         class Gate
         {
             public DummyHurtCheckScript check;
@@ -52,7 +30,7 @@ namespace Game.Tests
             nellGo.AddComponent<BoxCollider2D>();
             g.nell = nellGo.AddComponent<Nell_Script>();
             g.nell.enabled = false;
-            g.talkBox = TalkBox(s, body);
+            g.talkBox = StagePieces.TalkBox(s, body);
             g.dummies = new IsLifeCheck[4];
             var dummies = new FakeDummyScript[4];
             for (int i = 0; i < 4; i++)
