@@ -33,26 +33,36 @@ namespace UnityEngine
 
     public class Rigidbody2D : Component
     {
-        public Vector2 velocity;
+        Vector2 v, impulse;
         public float gravityScale = 1f;
         public RigidbodyType2D bodyType;
         public RigidbodyConstraints2D constraints;
         public bool simulated = true;
 
 
+        // 读到的速度已含下一固定步要加的力；在那一步之前改写的分量仍加上它（Unity 在步内把力加在所设速度之上）。
+        public Vector2 velocity
+        {
+            get => v;
+            set => v = new Vector2(value.x == v.x ? value.x : value.x + impulse.x, value.y == v.y ? value.y : value.y + impulse.y);
+        }
+
         // 力按质量 1 在一个固定步内作用。
         public void AddForce(Vector2 force)
         {
-            if (bodyType == RigidbodyType2D.Dynamic) velocity += force * Time.fixedDeltaTime;
+            if (bodyType != RigidbodyType2D.Dynamic) return;
+            impulse += force * Time.fixedDeltaTime;
+            v += force * Time.fixedDeltaTime;
         }
 
         internal void Step(float dt)
         {
             if (bodyType == RigidbodyType2D.Static || !simulated) return;
-            if (bodyType == RigidbodyType2D.Dynamic) velocity += Physics2D.gravity * gravityScale * dt;
-            if ((constraints & RigidbodyConstraints2D.FreezePositionX) != 0) velocity.x = 0;
-            if ((constraints & RigidbodyConstraints2D.FreezePositionY) != 0) velocity.y = 0;
-            transform.position += (Vector3)(velocity * dt);
+            impulse = Vector2.zero;
+            if (bodyType == RigidbodyType2D.Dynamic) v += Physics2D.gravity * gravityScale * dt;
+            if ((constraints & RigidbodyConstraints2D.FreezePositionX) != 0) v.x = 0;
+            if ((constraints & RigidbodyConstraints2D.FreezePositionY) != 0) v.y = 0;
+            transform.position += (Vector3)(v * dt);
         }
     }
 
