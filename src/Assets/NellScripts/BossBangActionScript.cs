@@ -1382,7 +1382,7 @@ public class BossBangActionScript : MonoBehaviour
 
         rocketP2Group[4].active = true;
         rocketP2Group[5].active = true;
-        Destroy(rocketP2Group[3], 2f);
+        Destroy(rocketP2Group[5], 2f);
         p2Trace = true;
     }
     void Action2_5()
