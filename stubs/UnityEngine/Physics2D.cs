@@ -59,10 +59,17 @@ namespace UnityEngine
         {
             if (bodyType == RigidbodyType2D.Static || !simulated) return;
             impulse = Vector2.zero;
+            Freeze();
+            // 先按这一步开始时的速度移动，再加重力：脚本每帧把站在地上的身体速度清零时它就不会往下沉（替身没有接触力）。
+            transform.position += (Vector3)(v * dt);
             if (bodyType == RigidbodyType2D.Dynamic) v += Physics2D.gravity * gravityScale * dt;
+            Freeze();
+        }
+
+        void Freeze()
+        {
             if ((constraints & RigidbodyConstraints2D.FreezePositionX) != 0) v.x = 0;
             if ((constraints & RigidbodyConstraints2D.FreezePositionY) != 0) v.y = 0;
-            transform.position += (Vector3)(v * dt);
         }
     }
 
@@ -171,7 +178,7 @@ namespace UnityEngine
             touching.Clear();
         }
 
-        static Collider2D[] Colliders() => World.objects.Where(g => g.activeInHierarchy)
+        static Collider2D[] Colliders(int layerMask = ~0) => World.objects.Where(g => (layerMask & 1 << g.layer) != 0 && g.activeInHierarchy)
             .SelectMany(g => g.components.OfType<Collider2D>()).Where(c => c.enabled && (c.attachedRigidbody == null || c.attachedRigidbody.simulated)).ToArray();
 
         // 一个固定步：移动刚体，再比较重叠，送出进入/停留/离开消息。
@@ -181,14 +188,15 @@ namespace UnityEngine
                 if (go.activeInHierarchy)
                     foreach (var rb in go.components.OfType<Rigidbody2D>().ToArray()) rb.Step(Time.fixedDeltaTime);
             var colliders = Colliders();
+            var bodies = colliders.Select(c => c.attachedRigidbody).ToArray();
+            var bounds = colliders.Select(c => c.bounds).ToArray();
             var now = new HashSet<(Collider2D, Collider2D)>();
             for (int i = 0; i < colliders.Length; i++)
                 for (int j = i + 1; j < colliders.Length; j++)
                 {
-                    Collider2D a = colliders[i], b = colliders[j];
-                    var ra = a.attachedRigidbody; var rb = b.attachedRigidbody;
+                    var ra = bodies[i]; var rb = bodies[j];
                     if ((ra == null && rb == null) || (ra != null && ra == rb)) continue;
-                    if (a.bounds.Intersects(b.bounds)) now.Add((a, b));
+                    if (bounds[i].Intersects(bounds[j])) now.Add((colliders[i], colliders[j]));
                 }
             foreach (var pair in now) Send(pair, touching.Contains(pair) ? "Stay" : "Enter");
             foreach (var pair in touching.Where(p => !now.Contains(p)).ToArray()) Send(pair, "Exit");
@@ -219,9 +227,8 @@ namespace UnityEngine
         {
             Vector2 d = direction.normalized;
             var best = new RaycastHit2D();
-            foreach (var c in Colliders())
+            foreach (var c in Colliders(layerMask))
             {
-                if ((layerMask & 1 << c.gameObject.layer) == 0) continue;
                 float? t = Enter(c.bounds, origin, d, distance);
                 if (t.HasValue && (best.collider == null || t.Value < best.distance))
                     best = new RaycastHit2D { collider = c, distance = t.Value };
