@@ -36,7 +36,7 @@ namespace Com.LuisPedroFonseca.ProCamera2D
             float x = 0, y = 0, h = 0, v = 0;
             foreach (var target in CameraTargets)
             {
-                if (target.TargetTransform == null) continue;
+                if (target?.TargetTransform == null) continue;
                 Vector3 p = target.TargetTransform.position;
                 x += (p.x + target.TargetOffset.x) * target.TargetInfluenceH; h += target.TargetInfluenceH;
                 y += (p.y + target.TargetOffset.y) * target.TargetInfluenceV; v += target.TargetInfluenceV;
