@@ -266,5 +266,46 @@ namespace Game.Tests
             Assert.Equal(-1f, nell.transform.localScale.x);
             Assert.Equal("1-6-E18", talk.readNumber);
         }
+
+        [Fact]
+        public void BigLaserBeamsRunOutHeadFirstBreakingTheCubesAndTheCrossBeamLeavesItsTrapAsItCloses()
+        {
+            var s = new SceneBuilder();
+            Shake(s);
+            var shakeCheck = s.Add<CameraShakeCheck>("CameraShake");
+            shakeCheck.gameObject.AddComponent<CameraFollow>().enabled = false;
+            T Beam<T>(string name, out GameObject[] items, out GameObject head) where T : MonoBehaviour
+            {
+                var beam = s.Add<T>(name);
+                head = s.Obj("Head", beam.transform);
+                items = Enumerable.Range(0, 10).Select(i => s.Obj("Item" + i, beam.transform)).ToArray();
+                foreach (var item in items) item.transform.localPosition = new Vector3(0, 0, 5);   // hidden behind the stage until reached
+                return SceneBuilder.With(beam, "head", head, "item", items, "bigLazerTriggerArea", s.Obj("BigLazerTriggerArea", beam.transform));
+            }
+            var cubes = Enumerable.Range(0, 12).Select(i => s.Obj("CubeBroken" + i, active: false)).ToArray();
+            SceneBuilder.With(Beam<BigLazerGroup1_6Script>("BigLazerGroup", out var items, out var head), "cameraShakeCheck", shakeCheck, "cubeBroken", cubes, "speed", 0.1f);
+            var cross = Beam<BigLazerGroup1_6XScript>("BigLazerGroupX", out var crossItems, out _);
+            var trap = s.Obj("TrapCollider", active: false);
+            Host.Set(cross, "trapCollider", trap);
+            s.Load();
+
+            Host.Run(0.1f);
+            Assert.All(items.Concat(crossItems), i => Assert.Equal(0f, i.transform.localPosition.z));
+            Assert.Equal(9f, head.transform.localPosition.x, 3);
+            Assert.True(shakeCheck.shakeTime > 900);
+            Host.Run(0.25f);
+            Assert.Equal(14.4f, GameObject.Find("BigLazerGroup/BigLazerTriggerArea").transform.localScale.x, 3);
+            Assert.Equal(18.6f, GameObject.Find("BigLazerGroupX/BigLazerTriggerArea").transform.localScale.x, 3);
+            Assert.InRange(cubes.Count(c => c.activeSelf), 1, 11);               // the cubes break one after another along the beam
+            Host.Run(0.45f);
+            Assert.All(cubes, c => Assert.True(c.activeSelf));
+
+            Host.Run(1.1f);
+            Assert.False(trap.activeSelf);
+            Host.Run(0.1f);
+            Assert.True(trap.activeSelf);
+            Host.Run(0.6f);
+            Assert.Equal(0f, cross.transform.localScale.y);
+        }
     }
 }
