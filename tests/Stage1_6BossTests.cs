@@ -15,10 +15,9 @@ namespace Game.Tests
         // absorb areas, the dragon's thunderbolt and its weak spot to the right.
         class Room
         {
-            public SceneBuilder s = new SceneBuilder();
+            readonly SceneBuilder s = new SceneBuilder();
             public Nell_Script nell;
             public CyberDragon1_6Script dragon;
-            public CyberDragonBossTrigger1_6Script trigger;
             public EnegyCatcherScript[] catchers;
             public GameObject thunderbolt, destroyEffect;
             public GameObject[] cubes;
@@ -62,7 +61,7 @@ namespace Game.Tests
                     "soundEffect", thunderSounds, "cyberDragon1_6Script", dragon, "chargedFireSound", chargedFire = Sound(s, "ChargedFire"));
 
                 bossBGM = Sound(s, "BossBGM");
-                trigger = SceneBuilder.With(s.Add<CyberDragonBossTrigger1_6Script>("BossTrigger"), "nell_Script", nell,
+                SceneBuilder.With(s.Add<CyberDragonBossTrigger1_6Script>("BossTrigger"), "nell_Script", nell,
                     "cameraShakeCheck", shakeCheck, "cyberDragonAnim", rising, "cubeGround", cubes = Enumerable.Range(0, 6).Select(i => s.Obj("CubeGround" + i, active: i % 2 == 0)).ToArray(),
                     "shakeSound", Sound(s, "ShakeSound"), "explosionSound", new[] { Sound(s, "Boom0"), Sound(s, "Boom1"), Sound(s, "Boom2") },
                     "bossBGM", bossBGM, "bgmObj", s.Obj("BGMVolume"), "gate", s.Obj("Gate"), "actionNumber", -1, "cyberDragon1_6Script", dragon,
