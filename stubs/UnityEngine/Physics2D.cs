@@ -33,26 +33,43 @@ namespace UnityEngine
 
     public class Rigidbody2D : Component
     {
-        public Vector2 velocity;
+        Vector2 v, impulse;
         public float gravityScale = 1f;
         public RigidbodyType2D bodyType;
         public RigidbodyConstraints2D constraints;
         public bool simulated = true;
 
 
+        // 读到的速度已含下一固定步要加的力；在那一步之前改写的分量仍加上它（Unity 在步内把力加在所设速度之上）。
+        public Vector2 velocity
+        {
+            get => v;
+            set => v = new Vector2(value.x == v.x ? value.x : value.x + impulse.x, value.y == v.y ? value.y : value.y + impulse.y);
+        }
+
         // 力按质量 1 在一个固定步内作用。
         public void AddForce(Vector2 force)
         {
-            if (bodyType == RigidbodyType2D.Dynamic) velocity += force * Time.fixedDeltaTime;
+            if (bodyType != RigidbodyType2D.Dynamic) return;
+            impulse += force * Time.fixedDeltaTime;
+            v += force * Time.fixedDeltaTime;
         }
 
         internal void Step(float dt)
         {
             if (bodyType == RigidbodyType2D.Static || !simulated) return;
-            if (bodyType == RigidbodyType2D.Dynamic) velocity += Physics2D.gravity * gravityScale * dt;
-            if ((constraints & RigidbodyConstraints2D.FreezePositionX) != 0) velocity.x = 0;
-            if ((constraints & RigidbodyConstraints2D.FreezePositionY) != 0) velocity.y = 0;
-            transform.position += (Vector3)(velocity * dt);
+            impulse = Vector2.zero;
+            Freeze();
+            // 先按这一步开始时的速度移动，再加重力：脚本每帧把站在地上的身体速度清零时它就不会往下沉（替身没有接触力）。
+            transform.position += (Vector3)(v * dt);
+            if (bodyType == RigidbodyType2D.Dynamic) v += Physics2D.gravity * gravityScale * dt;
+            Freeze();
+        }
+
+        void Freeze()
+        {
+            if ((constraints & RigidbodyConstraints2D.FreezePositionX) != 0) v.x = 0;
+            if ((constraints & RigidbodyConstraints2D.FreezePositionY) != 0) v.y = 0;
         }
     }
 
@@ -162,7 +179,7 @@ namespace UnityEngine
             touching.Clear();
         }
 
-        static Collider2D[] Colliders() => World.objects.Where(g => g.activeInHierarchy)
+        static Collider2D[] Colliders(int layerMask = ~0) => World.objects.Where(g => (layerMask & 1 << g.layer) != 0 && g.activeInHierarchy)
             .SelectMany(g => g.components.OfType<Collider2D>()).Where(c => c.enabled && (c.attachedRigidbody == null || c.attachedRigidbody.simulated)).ToArray();
 
         // 一个固定步：移动刚体，再比较重叠，送出进入/停留/离开消息。
@@ -172,14 +189,15 @@ namespace UnityEngine
                 if (go.activeInHierarchy)
                     foreach (var rb in go.components.OfType<Rigidbody2D>().ToArray()) rb.Step(Time.fixedDeltaTime);
             var colliders = Colliders();
+            var bodies = colliders.Select(c => c.attachedRigidbody).ToArray();
+            var bounds = colliders.Select(c => c.bounds).ToArray();
             var now = new HashSet<(Collider2D, Collider2D)>();
             for (int i = 0; i < colliders.Length; i++)
                 for (int j = i + 1; j < colliders.Length; j++)
                 {
-                    Collider2D a = colliders[i], b = colliders[j];
-                    var ra = a.attachedRigidbody; var rb = b.attachedRigidbody;
+                    var ra = bodies[i]; var rb = bodies[j];
                     if ((ra == null && rb == null) || (ra != null && ra == rb)) continue;
-                    if (a.bounds.Intersects(b.bounds)) now.Add((a, b));
+                    if (bounds[i].Intersects(bounds[j])) now.Add((colliders[i], colliders[j]));
                 }
             foreach (var pair in now) Send(pair, touching.Contains(pair) ? "Stay" : "Enter");
             foreach (var pair in touching.Where(p => !now.Contains(p)).ToArray()) Send(pair, "Exit");
@@ -210,9 +228,8 @@ namespace UnityEngine
         {
             Vector2 d = direction.normalized;
             var best = new RaycastHit2D();
-            foreach (var c in Colliders())
+            foreach (var c in Colliders(layerMask))
             {
-                if ((layerMask & 1 << c.gameObject.layer) == 0) continue;
                 float? t = Enter(c.bounds, origin, d, distance);
                 if (t.HasValue && (best.collider == null || t.Value < best.distance))
                     best = new RaycastHit2D { collider = c, distance = t.Value };
