@@ -308,12 +308,6 @@ namespace UnityEngine
                                 if (copy.GetValue(i) is Object e && map.TryGetValue(e, out var m)) copy.SetValue(m, i);
                         f.SetValue(clone, copy);
                     }
-                    else if (value is System.Collections.IList list && value.GetType().IsGenericType && value.GetType().GetGenericTypeDefinition() == typeof(List<>))
-                    {
-                        var copy = (System.Collections.IList)Activator.CreateInstance(value.GetType());
-                        foreach (var e in list) copy.Add(e is Object o2 && map.TryGetValue(o2, out var m) ? m : e);
-                        f.SetValue(clone, copy);
-                    }
                 }
             }
         }
