@@ -1,6 +1,6 @@
 // Stand-in for Unity's rendering side, plain: no pixel is drawn. After LateUpdate each enabled camera
 // renders, by depth; a script may also call Camera.Render. A render raises the cameras' render events
-// (Camera.onPreCull/onPreRender/onPostRender and RenderPipelineManager.beginCameraRendering), marks the
+// (Camera.onPreCull and RenderPipelineManager.beginCameraRendering), marks the
 // renderers the camera sees (layer in its culling mask, bounds inside its orthographic view) visible and
 // calls their OnWillRenderObject, and counts an update of its target texture. Render textures (with the
 // temporary pool), shaders, property blocks, Blit, GL, QualitySettings, Gizmos, Resources and the URP
@@ -118,7 +118,7 @@ namespace UnityEngine
     public partial class Camera
     {
         public delegate void CameraCallback(Camera cam);
-        public static CameraCallback onPreCull, onPreRender, onPostRender;
+        public static CameraCallback onPreCull;
         internal static readonly Stack<Camera> rendering = new Stack<Camera>();
 
         public bool orthographic = true;
@@ -165,9 +165,7 @@ namespace UnityEngine
                     foreach (var mb in r.gameObject.components.OfType<MonoBehaviour>().ToArray())
                         if (mb.enabled) World.Call(mb, "OnWillRenderObject", null);
                 }
-                onPreRender?.Invoke(this);
                 if (targetTexture) targetTexture.updateCount++;
-                onPostRender?.Invoke(this);
             }
             finally { rendering.Pop(); }
         }
@@ -198,7 +196,7 @@ namespace UnityEngine
 
         internal static void Reset()
         {
-            Camera.onPreCull = Camera.onPreRender = Camera.onPostRender = null;
+            Camera.onPreCull = null;
             Camera.rendering.Clear();
             Rendering.RenderPipelineManager.Reset();
             RenderTexture.released.Clear();
