@@ -12,7 +12,8 @@ namespace Game.Tests
 
         // The Cyber Dragon's room: Nell (her script idle; only her place and flags are read) walking in, the
         // trigger that starts the fight, the dragon rising under the floor, three energy catchers with their
-        // absorb areas, the dragon's thunderbolt and its weak spot to the right.
+        // absorb areas (the first in the line of the thunderbolt in the dragon's mouth), its weak spot to the
+        // right, and the stage music.
         class Room
         {
             readonly SceneBuilder s = new SceneBuilder();
@@ -21,7 +22,7 @@ namespace Game.Tests
             public EnegyCatcherScript[] catchers;
             public GameObject thunderbolt, destroyEffect;
             public GameObject[] cubes;
-            public AudioSource bossBGM, chargedFire, defeatSound;
+            public AudioSource bossBGM, stageBGM, chargedFire, defeatSound;
             public AudioSource[] thunderSounds;
 
             public Room()
@@ -36,6 +37,7 @@ namespace Game.Tests
                 var rising = s.Obj("CyberDragonAnim");
                 rising.transform.localPosition = new Vector3(0, -20, 0);
                 dragon = s.Add<CyberDragon1_6Script>("CyberDragon");
+                dragon.transform.position = new Vector3(310, -1.87f, 0);
                 destroyEffect = s.Obj("CyberDragonDestory", dragon.transform, false);
                 SceneBuilder.With(destroyEffect.AddComponent<CyberDragonDestoryScript>(),
                     "defeatExplosionEffect", s.Obj("DefeatExplosion", prefabs), "audioSource", new[] { defeatSound = Sound(s, "DefeatSound") });
@@ -55,26 +57,26 @@ namespace Game.Tests
                         "animator", s.Add<Animator>("CatcherAnim", c.transform), "bolt", bolt);
                 }).ToArray();
 
-                thunderbolt = Trigger(s, "Thunderbolt", new Vector3(304, 0, 0), body: true, active: false);
+                thunderbolt = Trigger(s, "Thunderbolt", new Vector3(-2.820007f, 1.87f, -1), dragon.transform, body: true, active: false);
                 thunderSounds = new[] { Sound(s, "Thunder"), Sound(s, "LastThunder") };
                 SceneBuilder.With(thunderbolt.AddComponent<CyberDragonThunderboltScript>(), "ThunderBoltFlash", s.Obj("ThunderBoltFlash", prefabs),
                     "soundEffect", thunderSounds, "cyberDragon1_6Script", dragon, "chargedFireSound", chargedFire = Sound(s, "ChargedFire"));
 
-                bossBGM = Sound(s, "BossBGM");
-                SceneBuilder.With(s.Add<CyberDragonBossTrigger1_6Script>("BossTrigger"), "nell_Script", nell,
+                bossBGM = Sound(s, "BossBGM", 60);
+                stageBGM = Sound(s, "BGM", 60);
+                stageBGM.gameObject.AddComponent<BGMVolumeCtrlScript>();
+                PlayerPrefs.SetInt("VolumeSilence", 1);
+                PlayerPrefs.SetFloat("Volume", 1);
+                var trigger = SceneBuilder.With(s.Add<CyberDragonBossTrigger1_6Script>("BossTrigger"), "nell_Script", nell,
                     "cameraShakeCheck", shakeCheck, "cyberDragonAnim", rising, "cubeGround", cubes = Enumerable.Range(0, 6).Select(i => s.Obj("CubeGround" + i, active: i % 2 == 0)).ToArray(),
                     "shakeSound", Sound(s, "ShakeSound"), "explosionSound", new[] { Sound(s, "Boom0"), Sound(s, "Boom1"), Sound(s, "Boom2") },
                     "bossBGM", bossBGM, "bgmObj", s.Obj("BGMVolume"), "gate", s.Obj("Gate"), "actionNumber", -1, "cyberDragon1_6Script", dragon,
                     "button", s.Obj("Button"), "thunderredGroup", catchers.Select(c => c.gameObject).ToArray(), "settingPanle", s.Obj("SettingPanel"));
+                SceneBuilder.With(dragon, "thunderbolt", thunderbolt, "cyberDragonDestory", destroyEffect,
+                    "cyberDragonBossTrigger1_6Script", trigger);
                 s.Load();
+                stageBGM.Play();
                 Host.Frame();
-            }
-
-            // The dragon's thunderbolt, shot from its mouth at the first catcher.
-            public void Thunder()
-            {
-                thunderbolt.transform.position = new Vector3(304, 0, 0);
-                thunderbolt.SetActive(true);
             }
         }
 
@@ -94,10 +96,10 @@ namespace Game.Tests
             return box;
         }
 
-        internal static AudioSource Sound(SceneBuilder s, string name)
+        internal static AudioSource Sound(SceneBuilder s, string name, int seconds = 1)
         {
             var a = s.Add<AudioSource>(name);
-            a.clip = AudioClip.Create(name, 44100, 1, 44100, false);
+            a.clip = AudioClip.Create(name, 44100 * seconds, 1, 44100, false);
             return a;
         }
 
@@ -130,9 +132,11 @@ namespace Game.Tests
             Assert.True(r.nell.isCanCtrlMoveSys);
             Assert.True(r.bossBGM.isPlaying);
             Assert.All(r.catchers, c => Assert.True(c.transform.Find("ThunderredSign").gameObject.activeSelf));
+            Assert.Equal(0f, r.stageBGM.volume);                                 // the stage music faded out for the boss's
 
-            r.Thunder();
-            Host.Run(0.3f);
+            Host.Run(2.8f);
+            Assert.False(r.thunderbolt.activeSelf);                              // the dragon thunders 3 s after the fight starts
+            Host.Run(0.6f);
             var catcher = r.catchers[0];
             Assert.True(catcher.isCharging);
             Assert.False(catcher.transform.Find("ThunderredSign").gameObject.activeSelf);
@@ -155,33 +159,37 @@ namespace Game.Tests
         }
 
         [Fact]
-        public void TheLastThunderBreaksItsCatcherAfterTheFinalBoltAndTheDragonAtHpZeroExplodes()
+        public void TheFightGoesByItselfToHpZeroThenTheDragonExplodesAndTheStageMusicComesBack()
         {
             var r = new Room();
             r.nell.transform.position = new Vector3(270, 0, 0);
-            Host.Run(6.2f);
-            r.dragon.hp = 1;                                                     // two bolts struck before
             PlayerPrefs.SetInt("BGM_Loop", 1);
+            Host.Run(15.4f);
+            Assert.Equal(1, r.dragon.hp);                                        // two thunders, two bolts
 
-            r.Thunder();
-            Host.Run(0.3f);
+            Host.Run(3f);                                                        // the third thunder, at the last hp
             Assert.True(r.catchers[0].isDestory);
             Assert.True(r.thunderSounds[1].isPlaying);
             Assert.False(r.thunderSounds[0].isPlaying);
             Assert.False(r.chargedFire.isPlaying);
-            Host.Run(1.4f);
+            Host.Run(1.3f);
             Assert.Equal(0, r.dragon.hp);
             Assert.False(r.catchers[0]);
             Assert.True(r.catchers[1]);
-            r.dragon.Hit();
-            Assert.Equal(0, r.dragon.hp);
+            Assert.True(r.destroyEffect.activeSelf);
+            Assert.False(r.bossBGM.isPlaying);
 
-            r.destroyEffect.SetActive(true);                                     // its defeat animation shows the destroy effect
             Host.Run(0.35f);
             var booms = Object.FindObjectsOfType<Transform>().Where(t => t.name == "DefeatExplosion(Clone)").ToArray();
             Assert.InRange(booms.Length, 3, 5);
             Assert.All(booms, b => Assert.InRange(b.position.x - r.dragon.transform.position.x, -3f, 3f));
             Assert.True(r.defeatSound.isPlaying);
+
+            Host.Run(3f);
+            Assert.True(r.stageBGM.isPlaying);
+            Assert.Equal(1f, r.stageBGM.volume);
+            Assert.False(r.thunderbolt.activeSelf);                              // it thunders no more
+            Assert.Equal(0, r.dragon.hp);
 
             r.nell.isLife = false;
             Host.Frame();
