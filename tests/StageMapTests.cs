@@ -87,24 +87,33 @@ namespace Game.Tests
         static bool Playing(FadeInOutScript fade, string state)
             => P.FadeAnim(fade).GetCurrentAnimatorStateInfo(0).IsName(state);
 
+        static readonly Vector3Int[] DotCells =
+            { new Vector3Int(7, -6, 0), new Vector3Int(-5, 1, 0), new Vector3Int(-3, 1, 0), new Vector3Int(-3, 0, 0), new Vector3Int(-1, 0, 0), new Vector3Int(2, 0, 0), new Vector3Int(5, 0, 0) };
+
         [Fact]
-        public void ClickingAStageCellSelectsItShowsItsTitleAndYesResetsItsKeysAndLoadsIt()
+        public void ClickingAnOpenStageCellSelectsItShowsItsTitleAndYesResetsItsKeysAndLoadsIt()
         {
             PlayerPrefs.SetInt("Language", 1);
-            PlayerPrefs.SetInt("StageRoadShow1-3", 1);
-            foreach (var key in new[] { "1-3", "BGM_Loop", "isStagePlaying", "1-3LeoRead1", "1-3LeoRead2" }) PlayerPrefs.SetInt(key, 3);
+            PlayerPrefs.SetInt("StageClear1-1", 1);                  // a new game with 1-1 and 1-3 cleared: the roads to 1-2 and 1-4 show
+            PlayerPrefs.SetInt("StageClear1-3", 1);
+            var keys = new[] { "BGM_Loop", "1-6", "1-6LeoRead", "1-6TLeoRead", "isStagePlaying" };
+            foreach (var key in keys) PlayerPrefs.SetInt(key, 3);
             var m = Build();
 
-            ClickCell(m, -5, 1);
-            Assert.Equal("鼠道难", m.title.text);
-            ClickCell(m, -3, 0);
+            ClickCell(m, 7, -6);
+            Assert.Equal("正在施工的试练关卡……", m.title.text);
+            ClickCell(m, -3, 1);
+            Assert.Equal("云里雾里 狐里狐途", m.title.text);
+            Assert.Equal(new[] { new Vector3Int(-3, 1, 0) }, DotCells.Where(m.dots.HasTile));   // 1-R's dot went
+            ClickCell(m, -3, 0);                                     // 1-2 is not cleared: 1-3 stays closed
+            Assert.Equal("1-2", m.information.stageNumber);
+            ClickCell(m, -1, 0);
             Assert.True(m.click.isPlaying);
-            Assert.Equal("一天一苹果 医生远离我", m.title.text);
-            Assert.Equal("1-3", m.information.stageNumber);
+            Assert.Equal("仿生鼠会梦见电子奶酪吗", m.title.text);
+            Assert.Equal("1-4", m.information.stageNumber);
             Assert.True(m.dots.gameObject.activeSelf);
-            Assert.True(m.dots.HasTile(new Vector3Int(-3, 0, 0)));
-            Assert.False(m.dots.HasTile(new Vector3Int(-5, 1, 0)));
-            Assert.Equal(new[] { 2 }, Enumerable.Range(0, 6).Where(i => m.pictures[i].activeSelf));
+            Assert.Equal(new[] { new Vector3Int(-1, 0, 0) }, DotCells.Where(m.dots.HasTile));
+            Assert.Equal(new[] { 3 }, Enumerable.Range(0, 6).Where(i => m.pictures[i].activeSelf));
             Assert.False(m.scroll.enabled);
             Assert.True(Playing(m.fadeXA, "NewFadeIn1"));
             Host.Run(2f);
@@ -113,10 +122,10 @@ namespace Game.Tests
             Host.Click(m.yesButton);
             Host.Frame();
             Assert.True(m.yes.isPlaying && Playing(m.fade, "NewFadeIn1"));
-            Assert.Equal(3, PlayerPrefs.GetInt("1-3"));
+            Assert.Equal(3, PlayerPrefs.GetInt("1-6"));
             Host.Run(1f);
-            Assert.All(new[] { "1-3", "BGM_Loop", "isStagePlaying", "1-3LeoRead1", "1-3LeoRead2" }, k => Assert.Equal(0, PlayerPrefs.GetInt(k)));
-            Assert.Equal(4, SceneManager.GetActiveScene().buildIndex);
+            Assert.All(keys, k => Assert.Equal(0, PlayerPrefs.GetInt(k)));
+            Assert.Equal(8, SceneManager.GetActiveScene().buildIndex);
         }
 
         [Fact]

@@ -150,6 +150,9 @@ namespace Game.Tests
             Host.Tap(InputControllerScript.ActionKeyCode);
             Assert.True(box.isShow);
             Assert.Equal("T-TZ-2", box.readNumber);
+            TalkRig.PlayUntil(box, () => !box.isShow);              // the sign, built after the box, leaves closed the talk
+            Host.Run(0.5f);                                          // that its last line's Action ended
+            Assert.False(box.isShow);
         }
     }
 }

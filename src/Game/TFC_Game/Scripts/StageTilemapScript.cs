@@ -59,7 +59,13 @@ public class StageTilemapScript : MonoBehaviour
     // Start is called before the first frame update
     void Start()
     {
-        
+        for (int i = 1; i <= 4; i++)
+        {
+            if (PlayerPrefs.GetInt("StageClear1-" + i) == 1)
+            {
+                PlayerPrefs.SetInt("StageRoadShow1-" + (i + 1), 1);
+            }
+        }
     }
     public void EnterStage()
     {
@@ -152,6 +158,7 @@ public class StageTilemapScript : MonoBehaviour
         selectDotMap.SetTile(new Vector3Int(-1, 0, 0), null);
         selectDotMap.SetTile(new Vector3Int(2, 0, 0), null);
         selectDotMap.SetTile(new Vector3Int(5, 0, 0), null);
+        selectDotMap.SetTile(new Vector3Int(7, -6, 0), null);
     }
 
     // Update is called once per frame
