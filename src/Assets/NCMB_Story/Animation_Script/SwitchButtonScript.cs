@@ -44,7 +44,7 @@ public class SwitchButtonScript : MonoBehaviour
         {
             ButtonOpen();
         }
-        if (!isButtonOpen)
+        else if (!isButtonOpen)
         {
             ButtonClose();
         }
