@@ -136,6 +136,8 @@ public class NellUIShowScript : MonoBehaviour
         faceOrnamentNumber = gameSaveData.nellFaceOrnamentNumber;
         capeGroup = gameSaveData.nellCapeGroup;
         capeNumber = gameSaveData.nellCapeNumber;
+        capeAheadGroup = capeGroup;
+        capeAheadNumber = capeNumber;
         trousersGroup = gameSaveData.nellTrousersGroup;
         trousersNumber = gameSaveData.nellTrousersNumber;
         shoesGroup = gameSaveData.nellShoesGroup;
