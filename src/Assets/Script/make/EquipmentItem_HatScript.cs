@@ -51,7 +51,7 @@ public class EquipmentItem_HatScript : MonoBehaviour {
         nellHatNumber = PlayerPrefs.GetInt("nellHatNumber");
 
         //イベントボタン連射ストップ
-        buttonTime = 0.2f;
+        buttonTime = 0f;
 
         //0番服飾
         if (nellHatGroup == 0) {
@@ -90,7 +90,8 @@ public class EquipmentItem_HatScript : MonoBehaviour {
     //装備アイテム01 : .active状態機能を使用
     public void equipmentItem01() {
         //イベントボタン
-        if (buttonTime > 0) {
+        if (buttonTime <= 0) {
+            buttonTime = 0.2f;
             if (isEquipmentItem[0] == false) {
                 equipmentItemLabel.active = true;
                 equipmentItemLabel.transform.parent = equipmentItem[0].transform;
@@ -142,7 +143,8 @@ public class EquipmentItem_HatScript : MonoBehaviour {
     //装備アイテム02 : .active状態機能を使用
     public void equipmentItem02() {
         //イベントボタン
-        if (buttonTime > 0) {
+        if (buttonTime <= 0) {
+            buttonTime = 0.2f;
             if (isEquipmentItem[1] == false) {
                 equipmentItemLabel.active = true;
                 equipmentItemLabel.transform.parent = equipmentItem[1].transform;
@@ -194,7 +196,8 @@ public class EquipmentItem_HatScript : MonoBehaviour {
     //装備アイテム03 : .active状態機能を使用
     public void equipmentItem03() {
         //イベントボタン
-        if (buttonTime > 0) {
+        if (buttonTime <= 0) {
+            buttonTime = 0.2f;
             if (isEquipmentItem[2] == false) {
                 equipmentItemLabel.active = true;
                 equipmentItemLabel.transform.parent = equipmentItem[2].transform;
@@ -246,7 +249,8 @@ public class EquipmentItem_HatScript : MonoBehaviour {
     //装備アイテム04 : .active状態機能を使用
     public void equipmentItem04() {
         //イベントボタン
-        if (buttonTime > 0) {
+        if (buttonTime <= 0) {
+            buttonTime = 0.2f;
             if (isEquipmentItem[3] == false) {
                 equipmentItemLabel.active = true;
                 equipmentItemLabel.transform.parent = equipmentItem[3].transform;
@@ -298,7 +302,8 @@ public class EquipmentItem_HatScript : MonoBehaviour {
     //装備アイテム05 : .active状態機能を使用
     public void equipmentItem05() {
         //イベントボタン
-        if (buttonTime > 0) {
+        if (buttonTime <= 0) {
+            buttonTime = 0.2f;
             if (isEquipmentItem[4] == false) {
                 equipmentItemLabel.active = true;
                 equipmentItemLabel.transform.parent = equipmentItem[4].transform;
@@ -350,7 +355,8 @@ public class EquipmentItem_HatScript : MonoBehaviour {
     //装備アイテム06 : .active状態機能を使用
     public void equipmentItem06() {
         //イベントボタン
-        if (buttonTime > 0) {
+        if (buttonTime <= 0) {
+            buttonTime = 0.2f;
             if (isEquipmentItem[5] == false) {
                 equipmentItemLabel.active = true;
                 equipmentItemLabel.transform.parent = equipmentItem[5].transform;
@@ -402,7 +408,8 @@ public class EquipmentItem_HatScript : MonoBehaviour {
     //装備アイテム07 : .active状態機能を使用
     public void equipmentItem07() {
         //イベントボタン
-        if (buttonTime > 0) {
+        if (buttonTime <= 0) {
+            buttonTime = 0.2f;
             if (isEquipmentItem[6] == false) {
                 equipmentItemLabel.active = true;
                 equipmentItemLabel.transform.parent = equipmentItem[6].transform;
@@ -454,7 +461,8 @@ public class EquipmentItem_HatScript : MonoBehaviour {
     //装備アイテム08 : .active状態機能を使用
     public void equipmentItem08() {
         //イベントボタン
-        if (buttonTime > 0) {
+        if (buttonTime <= 0) {
+            buttonTime = 0.2f;
             if (isEquipmentItem[7] == false) {
                 equipmentItemLabel.active = true;
                 equipmentItemLabel.transform.parent = equipmentItem[7].transform;
