@@ -46,7 +46,7 @@ public class EquipmentItem_OrnamentScript : MonoBehaviour {
         nellFaceOrnamentNumber = PlayerPrefs.GetInt("nellFaceOrnamentNumber");
 
         //イベントボタン連射ストップ
-        buttonTime = 0.2f;
+        buttonTime = 0f;
 
         //0番装飾品
         if (nellFaceOrnamentGroup == 0) {
@@ -79,7 +79,8 @@ public class EquipmentItem_OrnamentScript : MonoBehaviour {
     //装備アイテム01 : .active状態機能を使用
     public void equipmentItem01() {
         //イベントボタン
-        if (buttonTime > 0) {
+        if (buttonTime <= 0) {
+            buttonTime = 0.2f;
             if (isEquipmentItem[0] == false) {
                 equipmentItemLabel.active = true;
                 equipmentItemLabel.transform.parent = equipmentItem[0].transform;
@@ -131,7 +132,8 @@ public class EquipmentItem_OrnamentScript : MonoBehaviour {
     //装備アイテム02 : .active状態機能を使用
     public void equipmentItem02() {
         //イベントボタン
-        if (buttonTime > 0) {
+        if (buttonTime <= 0) {
+            buttonTime = 0.2f;
             if (isEquipmentItem[1] == false) {
                 equipmentItemLabel.active = true;
                 equipmentItemLabel.transform.parent = equipmentItem[1].transform;
@@ -183,7 +185,8 @@ public class EquipmentItem_OrnamentScript : MonoBehaviour {
     //装備アイテム03 : .active状態機能を使用
     public void equipmentItem03() {
         //イベントボタン
-        if (buttonTime > 0) {
+        if (buttonTime <= 0) {
+            buttonTime = 0.2f;
             if (isEquipmentItem[2] == false) {
                 equipmentItemLabel.active = true;
                 equipmentItemLabel.transform.parent = equipmentItem[2].transform;
@@ -235,7 +238,8 @@ public class EquipmentItem_OrnamentScript : MonoBehaviour {
     //装備アイテム04 : .active状態機能を使用
     public void equipmentItem04() {
         //イベントボタン
-        if (buttonTime > 0) {
+        if (buttonTime <= 0) {
+            buttonTime = 0.2f;
             if (isEquipmentItem[3] == false) {
                 equipmentItemLabel.active = true;
                 equipmentItemLabel.transform.parent = equipmentItem[3].transform;
@@ -287,7 +291,8 @@ public class EquipmentItem_OrnamentScript : MonoBehaviour {
     //装備アイテム05 : .active状態機能を使用
     public void equipmentItem05() {
         //イベントボタン
-        if (buttonTime > 0) {
+        if (buttonTime <= 0) {
+            buttonTime = 0.2f;
             if (isEquipmentItem[4] == false) {
                 equipmentItemLabel.active = true;
                 equipmentItemLabel.transform.parent = equipmentItem[4].transform;
