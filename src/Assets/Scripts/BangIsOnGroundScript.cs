@@ -104,14 +104,14 @@ public class BangIsOnGroundScript : MonoBehaviour
                     if(a>50)
                     {
                         
-                        if (tilemap.GetTile(new Vector3Int((int)transform.position.x, (int)transform.position.y-4, (int)transform.position.z)).name=="redblock")
+                        if (tilemap.GetTile(new Vector3Int((int)transform.position.x, (int)transform.position.y-4, (int)transform.position.z))?.name=="redblock")
                         {
                            tilemap.SetTile(new Vector3Int((int)transform.position.x, (int)transform.position.y-4, (int)transform.position.z), tile);
                             
                         }
                         if(a>=75)
                         {
-                            if (tilemap.GetTile(new Vector3Int((int)transform.position.x+1, (int)transform.position.y-4, (int)transform.position.z)).name=="redblock")
+                            if (tilemap.GetTile(new Vector3Int((int)transform.position.x+1, (int)transform.position.y-4, (int)transform.position.z))?.name=="redblock")
                         {
                             tilemap.SetTile(new Vector3Int((int)transform.position.x+1, (int)transform.position.y-4, (int)transform.position.z), tile);
                             
@@ -123,14 +123,14 @@ public class BangIsOnGroundScript : MonoBehaviour
                     
                     else if(a<=50)
                     {
-                        if (tilemap.GetTile(new Vector3Int((int)transform.position.x, (int)transform.position.y-4, (int)transform.position.z)).name=="redblock")
+                        if (tilemap.GetTile(new Vector3Int((int)transform.position.x, (int)transform.position.y-4, (int)transform.position.z))?.name=="redblock")
                         {
                             tilemap.SetTile(new Vector3Int((int)transform.position.x, (int)transform.position.y-4, (int)transform.position.z), tile);
                             
                         }
                          if(a<=25)
                         {
-                            if (tilemap.GetTile(new Vector3Int((int)transform.position.x-1, (int)transform.position.y-4, (int)transform.position.z)).name=="redblock")
+                            if (tilemap.GetTile(new Vector3Int((int)transform.position.x-1, (int)transform.position.y-4, (int)transform.position.z))?.name=="redblock")
                         {
                             tilemap.SetTile(new Vector3Int((int)transform.position.x-1, (int)transform.position.y-4, (int)transform.position.z), tile);
                             
@@ -155,7 +155,7 @@ public class BangIsOnGroundScript : MonoBehaviour
                     if(a>5)
                     {
                         
-                        if (tilemap.GetTile(new Vector3Int((int)transform.position.x, (int)transform.position.y-4, (int)transform.position.z)).name=="redblockbroken")
+                        if (tilemap.GetTile(new Vector3Int((int)transform.position.x, (int)transform.position.y-4, (int)transform.position.z))?.name=="redblockbroken")
                         {
                          
                             
@@ -164,7 +164,7 @@ public class BangIsOnGroundScript : MonoBehaviour
                             Instantiate(redbolck, new Vector3Int((int)transform.position.x, (int)transform.position.y-3, (int)transform.position.z), Quaternion.identity);
                             
                         }
-                        if (tilemap.GetTile(new Vector3Int((int)transform.position.x+1, (int)transform.position.y-4, (int)transform.position.z)).name=="redblockbroken")
+                        if (tilemap.GetTile(new Vector3Int((int)transform.position.x+1, (int)transform.position.y-4, (int)transform.position.z))?.name=="redblockbroken")
                         {
                            tilemap.SetTile(new Vector3Int((int)transform.position.x+1, (int)transform.position.y-4, (int)transform.position.z), null);
                             Instantiate(redbolck, new Vector3Int((int)transform.position.x+1, (int)transform.position.y-3, (int)transform.position.z), Quaternion.identity);
@@ -175,17 +175,17 @@ public class BangIsOnGroundScript : MonoBehaviour
                     
                     else if(a<=5)
                     {
-                        if (tilemap.GetTile(new Vector3Int((int)transform.position.x, (int)transform.position.y-4, (int)transform.position.z)).name=="redblockbroken")
+                        if (tilemap.GetTile(new Vector3Int((int)transform.position.x, (int)transform.position.y-4, (int)transform.position.z))?.name=="redblockbroken")
                         {
                             
                              tilemap.SetTile(new Vector3Int((int)transform.position.x, (int)transform.position.y-4, (int)transform.position.z), null);
                             tilemap.SetTile(new Vector3Int((int)transform.position.x, (int)transform.position.y-4, (int)transform.position.z), null);
                              Instantiate(redbolck, new Vector3Int((int)transform.position.x, (int)transform.position.y-3, (int)transform.position.z), Quaternion.identity);
                         }
-                        if (tilemap.GetTile(new Vector3Int((int)transform.position.x-1, (int)transform.position.y-4, (int)transform.position.z)).name=="redblockbroken")
+                        if (tilemap.GetTile(new Vector3Int((int)transform.position.x-1, (int)transform.position.y-4, (int)transform.position.z))?.name=="redblockbroken")
                         {
                             
-                            tilemap.SetTile(new Vector3Int((int)transform.position.x, (int)transform.position.y-4, (int)transform.position.z), null);
+                            tilemap.SetTile(new Vector3Int((int)transform.position.x-1, (int)transform.position.y-4, (int)transform.position.z), null);
                             tilemap.SetTile(new Vector3Int((int)transform.position.x-1, (int)transform.position.y-4, (int)transform.position.z), null);
                             Instantiate(redbolck, new Vector3Int((int)transform.position.x-1, (int)transform.position.y-3, (int)transform.position.z), Quaternion.identity);
                             
