@@ -164,6 +164,26 @@ namespace Game.Tests
             Assert.Same(item, stage.tilemap.GetTile(cell));
         }
 
+        // A blast that breaks a cell may take a coin from the pool of five, which is used round again.
+        [Fact]
+        public void TheCoinPoolHandsOutItsFiveCoinsRoundAgain()
+        {
+            var stage = new Stage(null);
+            var coin = stage.scene.Obj("PoolCoin", stage.prefabs);
+            coin.AddComponent<Rigidbody2D>();
+            stage.scene.Add<CoinScript>("coin", coin.transform).gameObject.AddComponent<Animator>();
+            Sound(stage.scene, "CoinSound");
+            var pool = SceneBuilder.With(stage.scene.Add<CoinPoolScript>("CoinPool"), "coinObj", coin, "coinPoolElement", new GameObject[5]);
+            Host.Set(pool, "coinPool", pool.gameObject);
+            stage.scene.Load();
+            Host.Run(0.1f);
+
+            for (int i = 0; i < 6; i++) pool.CreatCoin(new Vector3Int(i, 2, 0));
+            Assert.Equal(6, PlayerPrefs.GetInt("coin"));
+            Assert.Equal(new Vector3(5.5f, 2, 0), pool.coinPoolElement[0].transform.position);
+            Assert.Equal(new Vector3(1.5f, 2, 0), pool.coinPoolElement[1].transform.position);
+        }
+
         [Fact]
         public void NellTouchingACoinAddsToCoinsAndToTheArea1CountUnlockingItsAchievement()
         {

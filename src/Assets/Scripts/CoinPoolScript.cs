@@ -33,6 +33,7 @@ public class CoinPoolScript : MonoBehaviour
 
     public void CreatCoin(Vector3Int cellPos)
     {
+        ElementCountRecover();
         coinPoolElement[ElementCount].GetComponent<Rigidbody2D>().velocity = new Vector2(0, 0);
         coinPoolElement[ElementCount].transform.position = new Vector3(cellPos.x + 0.5f, cellPos.y, cellPos.z);
         coinPoolElement[ElementCount].transform.Find("coin").GetComponent<CoinScript>().Number3Coin();
