@@ -231,6 +231,11 @@ namespace Game.Tests
             Assert.Equal(new Vector2(-5, 0), staffGo.GetComponent<Rigidbody2D>().velocity);
             Assert.True(attackArea.activeSelf);
             Assert.InRange(staffGo.transform.position.x, -2f, -1f);
+
+            staff.lifeCheck.isHurt = true;                        // Nell's hit, as its hurt area takes it
+            Host.Frame();
+            Assert.True(staff.isHurt);
+            Assert.False(attackArea.activeSelf);
         }
 
         [Fact]

@@ -137,6 +137,7 @@ public class StaffEnemyScript : MonoBehaviour
 
             isAttacking = false;
             isHurted = false;
+            attackArea.gameObject.active = false;
         }
 
         if (!lifeCheck.isLife)
