@@ -87,6 +87,22 @@ namespace Game.Tests
             Assert.Equal(3, PlayerPrefs.GetInt("SaveData"));
         }
 
+        // The coin text is a debug field that a scene may leave empty: slot 1 loads all the same.
+        [Fact]
+        public void SlotOneLoadsWithoutItsDebugCoinText()
+        {
+            var scene = new SceneBuilder();
+            var create = scene.Add<CreateSaveDataScript>("CreateSaveData");
+            scene.Load();
+            PlayerPrefs.SetInt("coin", 42);
+            create.SaveDataX();
+
+            PlayerPrefs.DeleteAll();
+            create.LoadDataX();
+            Assert.Equal(42, PlayerPrefs.GetInt("coin"));
+            Assert.Equal(1, PlayerPrefs.GetInt("SaveData"));
+        }
+
         [Fact]
         public void DeleteConfirmedWithYesRemovesTheSlotFile()
         {

@@ -424,7 +424,7 @@ public class CreateSaveDataScript : MonoBehaviour
         }
         catch (System.Exception ex)
         {
-            text3.text = "这地方有问题";
+            Debug.LogWarning("这地方有问题");
         }
         #endregion
 
