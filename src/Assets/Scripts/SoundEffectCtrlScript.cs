@@ -67,7 +67,7 @@ public class SoundEffectCtrlScript : MonoBehaviour
         }
         if (isFadeIn == true && fadeFouce < 1f)
         {
-            fadeFouce += fadeInSpeed + 1f * Time.deltaTime;
+            fadeFouce += fadeInSpeed * Time.deltaTime;
         }
 
         if (!isUI)
