@@ -751,6 +751,10 @@ public class TilemapScript : MonoBehaviour
 
     void RemoveCellAll(Vector3Int cellPos, Collider2D collision)//이거는 지형 없이 충돌체,아이템타일 모두부심
     {
+        if (tilemap.GetTile(cellPos) == null)
+        {
+            return;
+        }
         blockPoolScript.CreateBlock(cellPos);
 
 
@@ -959,6 +963,10 @@ public class TilemapScript : MonoBehaviour
 
     public void DestoryCellAllCube(Vector3Int cellPos, Collider2D collision)
     {
+        if (tilemap.GetTile(cellPos) == null)
+        {
+            return;
+        }
         blockPoolScript.CreateBlock(cellPos);
         tilemap.SetTile(cellPos, null);
     }
