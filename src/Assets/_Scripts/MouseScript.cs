@@ -289,7 +289,7 @@ public class MouseScript : MonoBehaviour
                 IsGroundCheck();
                 animatorStateInfo = anim.GetCurrentAnimatorStateInfo(0);
             }
-            if (actionNumber == 1007 && isActive)
+            if (actionNumber == 1007 && isActive && isLife)
             {
 
                 if (signBefore)
