@@ -45,7 +45,7 @@ public class CameraFollow : MonoBehaviour
         targetY = Mathf.Clamp(targetY, mixXAndY.y, maxXAndY.y);
         if (isShake && Time.timeScale != 0)
         {
-            camera.transform.position = new Vector3(targetX, targetY + (-0.025f + shakeForce * Random.value * 2), camera.transform.position.z);
+            camera.transform.position = new Vector3(targetX, targetY + shakeForce * (Random.value * 2 - 1), camera.transform.position.z);
             if (Mathf.Abs(camera.transform.position.x - targetX) > 1)
             {
                 camera.transform.position = new Vector3(targetX, targetY, camera.transform.position.z); ;
