@@ -458,7 +458,7 @@ public partial class TalkBoxGroupScript : MonoBehaviour
         }
         if (PlayerPrefs.GetInt("Language") == 2)
         {
-            readInformation = "...... 寝てるだけよ\nちょうど私を怖がらせた。";
+            readInformation = "たぶんね……ああ、本当はこの時期、クマは冬眠するはずなんだよ、もう少し……寝かせて……";
         }
         CancelImage();
         nellImage[21].active = true;
