@@ -409,9 +409,13 @@ namespace CalvoVio {
                 }
             }
 
+            if(internalReflection) RenderTexture.ReleaseTemporary(internalReflection);
+            if(internalReflectionMask) RenderTexture.ReleaseTemporary(internalReflectionMask);
+            if(internalParallax) RenderTexture.ReleaseTemporary(internalParallax);
+            internalReflection = null;
+            internalReflectionMask = null;
+            internalParallax = null;
             if(SRPMode) {
-                if(internalReflection) RenderTexture.ReleaseTemporary(internalReflection);
-                if(internalReflectionMask) RenderTexture.ReleaseTemporary(internalReflectionMask);
                 RenderPipelineManager.beginCameraRendering -= RenderNewSRP;
             }
         }
