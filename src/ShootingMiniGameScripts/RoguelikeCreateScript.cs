@@ -21,7 +21,7 @@ public class RoguelikeCreateScript : MonoBehaviour
 	{
 		this.roguelikeCreateRoomScript = GameObject.Find("CreateRoomCheck").GetComponent<RoguelikeCreateRoomScript>();
 		GetComponent<SpriteRenderer>().enabled = false;
-		int num = UnityEngine.Random.Range(0, this.groundGroup.Length - 1);
+		int num = UnityEngine.Random.Range(0, this.groundGroup.Length);
 		if (this.roguelikeCreateRoomScript.CheckCreateRoom())
 		{
 			if (this.roomNumber != num)
@@ -30,7 +30,12 @@ public class RoguelikeCreateScript : MonoBehaviour
 			}
 			else
 			{
-				this.CreateRoom();
+				do
+				{
+					num = UnityEngine.Random.Range(0, this.groundGroup.Length);
+				}
+				while (this.roomNumber == num);
+				Instantiate(this.groundGroup[num], base.transform.position, Quaternion.identity).transform.parent = base.transform;
 			}
 		}
 	}
