@@ -240,7 +240,7 @@ public class TrapTraceScript : MonoBehaviour
             part = 1;
         }
 
-        if (targetObjects[0].transform.localPosition.x > 4 && part == 1)
+        if (targetObjects[0].transform.localPosition.y > 4 && part == 1)
         {
             targetObjects[0].GetComponent<BoxCollider2D>().enabled = false;
             part = 2;
