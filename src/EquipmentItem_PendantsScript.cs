@@ -38,7 +38,7 @@ public class EquipmentItem_PendantsScript : MonoBehaviour
 
         nellPendantsNumber = PlayerPrefs.GetInt("nellPendantsNumber");
 
-        buttonTime = 0.2f;
+        buttonTime = 0f;
 
         if (nellPendantsGroup == 0)
         {
@@ -76,8 +76,9 @@ public class EquipmentItem_PendantsScript : MonoBehaviour
 
     public void equipmentItem01()
     {
-        if (buttonTime > 0)
+        if (buttonTime <= 0)
         {
+            buttonTime = 0.2f;
             if (!isEquipmentItem[0])
             {
                 equipmentItemLabel.SetActive(true);
@@ -141,8 +142,9 @@ public class EquipmentItem_PendantsScript : MonoBehaviour
 
     public void equipmentItem02()
     {
-        if (buttonTime > 0)
+        if (buttonTime <= 0)
         {
+            buttonTime = 0.2f;
             if (!isEquipmentItem[1])
             {
                 equipmentItemLabel.SetActive(true);
@@ -206,8 +208,9 @@ public class EquipmentItem_PendantsScript : MonoBehaviour
 
     public void equipmentItem03()
     {
-        if (buttonTime > 0)
+        if (buttonTime <= 0)
         {
+            buttonTime = 0.2f;
             if (!isEquipmentItem[2])
             {
                 equipmentItemLabel.SetActive(true);
@@ -271,8 +274,9 @@ public class EquipmentItem_PendantsScript : MonoBehaviour
 
     public void equipmentItem04()
     {
-        if (buttonTime > 0)
+        if (buttonTime <= 0)
         {
+            buttonTime = 0.2f;
             if (!isEquipmentItem[3])
             {
                 equipmentItemLabel.SetActive(true);
@@ -336,8 +340,9 @@ public class EquipmentItem_PendantsScript : MonoBehaviour
 
     public void equipmentItem05()
     {
-        if (buttonTime > 0)
+        if (buttonTime <= 0)
         {
+            buttonTime = 0.2f;
             if (!isEquipmentItem[4])
             {
                 equipmentItemLabel.SetActive(true);
