@@ -43,7 +43,7 @@ public class EquipmentItem_TrousersScript : MonoBehaviour
 
         nellTrousersNumber = PlayerPrefs.GetInt("nellTrousersNumber");
 
-        buttonTime = 0.2f;
+        buttonTime = 0f;
 
         if (nellTrousersGroup == 0)
         {
@@ -63,8 +63,9 @@ public class EquipmentItem_TrousersScript : MonoBehaviour
 
     public void equipmentItem01()
     {
-        if (buttonTime > 0)
+        if (buttonTime <= 0)
         {
+            buttonTime = 0.2f;
             if (!isEquipmentItem[0])
             {
                 equipmentItemLabel.SetActive(true);
@@ -128,8 +129,9 @@ public class EquipmentItem_TrousersScript : MonoBehaviour
 
     public void equipmentItem02()
     {
-        if (buttonTime > 0)
+        if (buttonTime <= 0)
         {
+            buttonTime = 0.2f;
             if (!isEquipmentItem[1])
             {
                 equipmentItemLabel.SetActive(true);
