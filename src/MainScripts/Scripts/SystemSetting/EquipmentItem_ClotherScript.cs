@@ -48,7 +48,7 @@ public class EquipmentItem_ClotherScript : MonoBehaviour
         nellClotherGroup = PlayerPrefs.GetInt("nellClotherGroup");
         nellClotherNumber = PlayerPrefs.GetInt("nellClotherNumber");
 
-        buttonTime = 0.2f;
+        buttonTime = 0f;
 
         if (nellClotherGroup == 0)
         {
@@ -121,8 +121,9 @@ public class EquipmentItem_ClotherScript : MonoBehaviour
     //服飾
     public void equipmentItem01()
     {
-        if (buttonTime > 0)
+        if (buttonTime <= 0)
         {
+            buttonTime = 0.2f;
             if (isEquipmentItem[0] == false)
             {
                 equipmentItemLabel.SetActive(true);
@@ -179,8 +180,9 @@ public class EquipmentItem_ClotherScript : MonoBehaviour
     }
     public void equipmentItem02()
     {
-        if (buttonTime > 0)
+        if (buttonTime <= 0)
         {
+            buttonTime = 0.2f;
             if (isEquipmentItem[1] == false)
             {
                 equipmentItemLabel.SetActive(true);
@@ -238,8 +240,9 @@ public class EquipmentItem_ClotherScript : MonoBehaviour
     }
     public void equipmentItem03()
     {
-        if (buttonTime > 0)
+        if (buttonTime <= 0)
         {
+            buttonTime = 0.2f;
             if (isEquipmentItem[2] == false)
             {
                 equipmentItemLabel.SetActive(true);
@@ -294,8 +297,9 @@ public class EquipmentItem_ClotherScript : MonoBehaviour
     }
     public void equipmentItem04()
     {
-        if (buttonTime > 0)
+        if (buttonTime <= 0)
         {
+            buttonTime = 0.2f;
             if (isEquipmentItem[3] == false)
             {
                 equipmentItemLabel.SetActive(true);
@@ -350,8 +354,9 @@ public class EquipmentItem_ClotherScript : MonoBehaviour
     }
     public void equipmentItem05()
     {
-        if (buttonTime > 0)
+        if (buttonTime <= 0)
         {
+            buttonTime = 0.2f;
             if (isEquipmentItem[4] == false)
             {
                 equipmentItemLabel.SetActive(true);
@@ -406,8 +411,9 @@ public class EquipmentItem_ClotherScript : MonoBehaviour
     }
     public void equipmentItem06()
     {
-        if (buttonTime > 0)
+        if (buttonTime <= 0)
         {
+            buttonTime = 0.2f;
             if (isEquipmentItem[5] == false)
             {
                 equipmentItemLabel.SetActive(true);
@@ -462,8 +468,9 @@ public class EquipmentItem_ClotherScript : MonoBehaviour
     }
     public void equipmentItem07()
     {
-        if (buttonTime > 0)
+        if (buttonTime <= 0)
         {
+            buttonTime = 0.2f;
             if (isEquipmentItem[6] == false)
             {
                 equipmentItemLabel.SetActive(true);
@@ -518,8 +525,9 @@ public class EquipmentItem_ClotherScript : MonoBehaviour
     }
     public void equipmentItem08()
     {
-        if (buttonTime > 0)
+        if (buttonTime <= 0)
         {
+            buttonTime = 0.2f;
             if (isEquipmentItem[7] == false)
             {
                 equipmentItemLabel.SetActive(true);
@@ -574,8 +582,9 @@ public class EquipmentItem_ClotherScript : MonoBehaviour
     }
     public void equipmentItem09()
     {
-        if (buttonTime > 0)
+        if (buttonTime <= 0)
         {
+            buttonTime = 0.2f;
             if (isEquipmentItem[8] == false)
             {
 
@@ -636,8 +645,9 @@ public class EquipmentItem_ClotherScript : MonoBehaviour
     }
     public void equipmentItem10()
     {
-        if (buttonTime > 0)
+        if (buttonTime <= 0)
         {
+            buttonTime = 0.2f;
             if (isEquipmentItem[9] == false)
             {
                 equipmentItemLabel.SetActive(true);
@@ -696,8 +706,9 @@ public class EquipmentItem_ClotherScript : MonoBehaviour
     }
     public void equipmentItem11()
     {
-        if (buttonTime > 0)
+        if (buttonTime <= 0)
         {
+            buttonTime = 0.2f;
             if (isEquipmentItem[10] == false)
             {
                 equipmentItemLabel.SetActive(true);
