@@ -43,7 +43,7 @@ public class EquipmentItem_FaceScript : MonoBehaviour
         nellFaceGroup = PlayerPrefs.GetInt("nellFaceGroup");
         nellFaceNumber = PlayerPrefs.GetInt("nellFaceNumber");
 
-        buttonTime = 0.2f;
+        buttonTime = 0f;
 
         if (nellFaceGroup == 0)
         {
@@ -62,8 +62,9 @@ public class EquipmentItem_FaceScript : MonoBehaviour
     }
     public void equipmentItem01()
     {
-        if (buttonTime > 0)
+        if (buttonTime <= 0)
         {
+            buttonTime = 0.2f;
             if (isEquipmentItem[0] == false)
             {
                 equipmentItemLabel.SetActive(true);
