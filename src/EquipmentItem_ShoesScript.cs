@@ -43,7 +43,7 @@ public class EquipmentItem_ShoesScript : MonoBehaviour
 
         nellShoesNumber = PlayerPrefs.GetInt("nellShoesNumber");
 
-        buttonTime = 0.2f;
+        buttonTime = 0f;
 
         if (nellShoesGroup == 0)
         {
@@ -70,8 +70,9 @@ public class EquipmentItem_ShoesScript : MonoBehaviour
 
     public void equipmentItem01()
     {
-        if (buttonTime > 0)
+        if (buttonTime <= 0)
         {
+            buttonTime = 0.2f;
             if (!isEquipmentItem[0])
             {
                 equipmentItemLabel.SetActive(true);
@@ -135,8 +136,9 @@ public class EquipmentItem_ShoesScript : MonoBehaviour
 
     public void equipmentItem02()
     {
-        if (buttonTime > 0)
+        if (buttonTime <= 0)
         {
+            buttonTime = 0.2f;
             if (!isEquipmentItem[1])
             {
                 equipmentItemLabel.SetActive(true);
@@ -200,8 +202,9 @@ public class EquipmentItem_ShoesScript : MonoBehaviour
 
     public void equipmentItem03()
     {
-        if (buttonTime > 0)
+        if (buttonTime <= 0)
         {
+            buttonTime = 0.2f;
             if (!isEquipmentItem[2])
             {
                 equipmentItemLabel.SetActive(true);
