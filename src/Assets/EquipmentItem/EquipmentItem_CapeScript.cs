@@ -31,7 +31,7 @@ public class EquipmentItem_CapeScript : MonoBehaviour
     // （0 - 5）　（6 -　8）
     nellCapeGroup = PlayerPrefs.GetInt("nellCapeGroup");
     nellCapeNumber = PlayerPrefs.GetInt("nellCapeNumber");
-    buttonTime = 0.2f;
+    buttonTime = 0f;
     if (nellCapeGroup == 0)
     {
       if (nellCapeNumber == 0)
@@ -65,8 +65,9 @@ public class EquipmentItem_CapeScript : MonoBehaviour
 
   public void equipmentItem01()
   {
-    if (buttonTime > 0f)
+    if (buttonTime <= 0f)
     {
+      buttonTime = 0.2f;
       if (!isEquipmentItem[0])
       {
         equipmentItemLabel.SetActive(true);
@@ -103,8 +104,9 @@ public class EquipmentItem_CapeScript : MonoBehaviour
   }
   public void equipmentItem02()
   {
-    if (buttonTime > 0f)
+    if (buttonTime <= 0f)
     {
+      buttonTime = 0.2f;
       if (!isEquipmentItem[1])
       {
         equipmentItemLabel.SetActive(true);
@@ -140,8 +142,9 @@ public class EquipmentItem_CapeScript : MonoBehaviour
   }
   public void equipmentItem03()
   {
-    if (buttonTime > 0f)
+    if (buttonTime <= 0f)
     {
+      buttonTime = 0.2f;
       if (!isEquipmentItem[2])
       {
         equipmentItemLabel.SetActive(true);
@@ -179,8 +182,9 @@ public class EquipmentItem_CapeScript : MonoBehaviour
   }
   public void equipmentItem04()
   {
-    if (buttonTime > 0f)
+    if (buttonTime <= 0f)
     {
+      buttonTime = 0.2f;
       if (!isEquipmentItem[3])
       {
         equipmentItemLabel.SetActive(true);
@@ -217,8 +221,9 @@ public class EquipmentItem_CapeScript : MonoBehaviour
   }
   public void equipmentItem05()
   {
-    if (buttonTime > 0f)
+    if (buttonTime <= 0f)
     {
+      buttonTime = 0.2f;
       if (!isEquipmentItem[4])
       {
         equipmentItemLabel.SetActive(true);
@@ -255,8 +260,9 @@ public class EquipmentItem_CapeScript : MonoBehaviour
   }
   public void equipmentItem06()
   {
-    if (buttonTime > 0f)
+    if (buttonTime <= 0f)
     {
+      buttonTime = 0.2f;
       if (!isEquipmentItem[5])
       {
         equipmentItemLabel.SetActive(true);
@@ -293,8 +299,9 @@ public class EquipmentItem_CapeScript : MonoBehaviour
   }
   public void equipmentItem07()
   {
-    if (buttonTime > 0f)
+    if (buttonTime <= 0f)
     {
+      buttonTime = 0.2f;
       if (!isEquipmentItem[6])
       {
         equipmentItemLabel.SetActive(true);
@@ -331,8 +338,9 @@ public class EquipmentItem_CapeScript : MonoBehaviour
   }
   public void equipmentItem08()
   {
-    if (buttonTime > 0f)
+    if (buttonTime <= 0f)
     {
+      buttonTime = 0.2f;
       if (!isEquipmentItem[7])
       {
         equipmentItemLabel.SetActive(true);
@@ -369,8 +377,9 @@ public class EquipmentItem_CapeScript : MonoBehaviour
   }
   public void equipmentItem09()
   {
-    if (buttonTime > 0f)
+    if (buttonTime <= 0f)
     {
+      buttonTime = 0.2f;
       if (!isEquipmentItem[8])
       {
         equipmentItemLabel.SetActive(true);
