@@ -66,12 +66,10 @@ namespace Game.Tests
             for (int p = 0; p < 8; p++) Wear(p, -1, -1);
         }
 
-        // An item button acts only within 0.2 s of the last press (its button time); a press after a pause only
-        // arms it again. So a press that equips, after a pause, is two taps.
+        // An item button acts on a press after a pause, then lets no press through for 0.2 s (its button time).
         static void Press(Button item)
         {
             Host.Run(0.3f);
-            Host.Click(item);
             Host.Click(item);
             Host.Frame();
         }
@@ -113,8 +111,8 @@ namespace Game.Tests
             }
         }
 
-        // Per part: a lone tap after a pause does nothing; an item replaces the part's other item; pressing the
-        // worn item again takes it off (-1). Each part's group and number of the second item pressed.
+        // Per part: an item replaces the part's other item; pressing the worn item again takes it off (-1), but a
+        // press within 0.2 s of the last is not let through. Each part's group and number of the second item pressed.
         [Theory]
         [InlineData(0, 5, 1, 0)]
         [InlineData(1, 4, 1, 1)]
@@ -129,9 +127,6 @@ namespace Game.Tests
             NothingWorn();
             var r = Build();
             Host.Click(r.tabs[part]);
-            Host.Run(0.3f);
-            Host.Click(r.items[part][item]);
-            Assert.Equal(-1, PlayerPrefs.GetInt(Keys[part] + "Group"));
             if (item != 0)
             {
                 Press(r.items[part][0]);
@@ -147,6 +142,9 @@ namespace Game.Tests
             Assert.Equal(-1, PlayerPrefs.GetInt(Keys[part] + "Group"));
             Assert.Equal(-1, PlayerPrefs.GetInt(Keys[part] + "Number"));
             Assert.Empty(Shown(r.preview[part]));
+
+            Host.Click(r.items[part][item]);
+            Assert.Equal(-1, PlayerPrefs.GetInt(Keys[part] + "Group"));
         }
 
         [Fact]
