@@ -1,1022 +1,1337 @@
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
-
 public partial class TalkBoxGroupScript : MonoBehaviour
 {
-    #region City1_1
-    void City1_1_10()
-    {      
-        if(PlayerPrefs.GetInt("Language") == 0)
-        {
-            readInformation = "A-after all, nobody got a problem with money,am I right?";
-        }
-        if(PlayerPrefs.GetInt("Language") == 1)
-        {
-            readInformation = "毕，毕竟没人和钱——过不去，对吧？";
-        }
-        if(PlayerPrefs.GetInt("Language") == 2)
-        {
-            readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
-        }
-        typeSpeed = 1.0f;
+    //確認文字框是否打開與其他設定。
+    public bool isShow = false;//是否開啟黑幕？
 
-        CancelImage();
-        nellImage[12].active = true;
-        text.text = "";
-        typeCount = 0;
-        readButton.active = false;
-        isType = true;
-    }
+    public bool isShowComplete = false;
 
-    void City1_1_11()
-    {    
-        if(PlayerPrefs.GetInt("Language") == 0)
-        {
-            readInformation = "But don't worry my sweetheart,c-cause you got me now!";
-        }
-        if(PlayerPrefs.GetInt("Language") == 1)
-        {
-            readInformation = "但是不要担心，因为你现在有我，我啦~";
-        }
-        if(PlayerPrefs.GetInt("Language") == 2)
-        {
-            readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
-        }
-        typeSpeed = 1.0f;
+    public GameObject UIGroup;
+    public Rigidbody2D nellRigidbody2D;
 
-        CancelImage();
-        nellImage[12].active = true;
-        targetObj[0].GetComponent<CitySceneAnimation1>().AnneAnimator("Idle2");
-        text.text = "";
-        typeCount = 0;
-        readButton.active = false;
-        isType = true;
-    }
+    public string readNumber;//用來判定要讀取'何種類型的文字'的NUMBER
 
-    void City1_1_12()
-    { 
-        if(PlayerPrefs.GetInt("Language") == 0)
-        {
-            readInformation = "I'll make you my princess, my q-queen,my goddess!";
-        }
-        if(PlayerPrefs.GetInt("Language") == 1)
-        {
-            readInformation = "我会让你，成为我的公主，我的皇后，我的女，女神！";
-        }
-        if(PlayerPrefs.GetInt("Language") == 2)
-        {
-            readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
-        }
-        typeSpeed = 1.0f;
+    public Text text;
+    public bool isType = false;//是否正在輸出文字？
+    public string readInformation;//目標文字
+    public int typeCount = 0;
+    public GameObject readButton;//按下閱讀來解除鎖定
+    [SerializeField]
+    private float fastReadCDTime = 0;
 
-        CancelImage();
-        nellImage[12].active = true;
-        text.text = "";
-        typeCount = 0;
-        readButton.active = false;
-        isType = true;
-    }
+    public GameObject[] nellImage;
+    public GameObject[] bangImage;
+    public GameObject[] leoImage;
 
-    void City1_1_13()
-    {    
-        if(PlayerPrefs.GetInt("Language") == 0)
-        {
-            readInformation = "(I think you mean \"I will buy your youth and beauty\".)";
-        }
-        if(PlayerPrefs.GetInt("Language") == 1)
-        {
-            readInformation = "（我想他的意思是“我会买下你的青春和美貌”。）";
-        }
-        if(PlayerPrefs.GetInt("Language") == 2)
-        {
-            readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
-        }
-        typeSpeed = 3.0f;
+    public GameObject[] soundOnlyImage;
 
-        CancelImage();
-        nellImage[2].active = true;
-        targetObj[0].GetComponent<CitySceneAnimation1>().AnneAnimator("Surprised");
-        text.text = "";
-        typeCount = 0;
-        readButton.active = false;
-        isType = true;
-    }
+    public GameObject imageGround;
+    public GameObject faceGround;
 
-    void City1_1_14()
+    public Text[] textGroup;
+
+    public GameObject[] targetObj;//被影響的對象
+
+    //提供字型選擇
+    public Font[] toFont;
+
+    private void Start()
     {
-        if(PlayerPrefs.GetInt("Language") == 0)
-        {
-        readInformation = "Make a wish! Today I'll buy anything for you, with the money I just blackmai . . .                \nI mean, I just earned from Mr.Ma. ";
-        }
-        if(PlayerPrefs.GetInt("Language") == 1)
-        {
-            readInformation = "来，你想要什么，今天我都能买给你。就用我刚刚敲……               \n我是说，坑来的钱，不是，赚！赚~来的钱！";
-        }
-        if(PlayerPrefs.GetInt("Language") == 2)
-        {
-            readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
-        }
-        typeSpeed = 1.0f;
+        //【取得物件】
+        faceGround = this.transform.Find("TalkBox").transform.Find("NellFaceGroup").gameObject;
+        imageGround = this.transform.Find("TalkBox").transform.Find("Image (2)").gameObject;
 
-        CancelImage();
-        nellImage[12].active = true;
-        targetObj[0].GetComponent<CitySceneAnimation1>().AnneAnimator("Idle2");
-        text.text = "";
-        typeCount = 0;
-        readButton.active = false;
-        isType = true;
+
+        textGroup[0] = this.transform.Find("TalkBox").transform.Find("Text").gameObject.GetComponent<Text>();
+        textGroup[1] = this.transform.Find("TalkBox").transform.Find("TextNoImage").gameObject.GetComponent<Text>();
     }
 
-    void City1_1_15()
+    public void InterruptTheConversation()//中斷對話（當對話沒讀完直接測試的時候）
     {
-        if(PlayerPrefs.GetInt("Language") == 0)
+        //純文字
+        if (readNumber == "Text1-5-9A")//搜刮能力測定1次
         {
-            readInformation = "H-how about I buy you another gold earrings?           \nIt will be a perfect match with the one I bought for you before!";
+            ReadButtonCheck(readNumber);
         }
-        if(PlayerPrefs.GetInt("Language") == 1)
+        if (readNumber == "Sand1-1-15x")//打字特效
         {
-            readInformation = "我再给你买一个金，金耳坠如何？          \n诶，正好和我上次给你买的那个凑一对！";
+            ReadButtonCheck(readNumber);
         }
-        if(PlayerPrefs.GetInt("Language") == 2)
+        if (readNumber == "Shop-1-B1")//試衣間測試
         {
-            readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
+            ReadButtonCheck(readNumber);
         }
 
-        CancelImage();
-        nellImage[12].active = true;
-        text.text = "";
-        typeCount = 0;
-        readButton.active = false;
-        isType = true;
+        if (readNumber == "Shop-1-B20")//服裝店-撈到試衣間鎖頭
+        {
+            ReadButtonCheck(readNumber);
+        }
+        if(readNumber == "City1-1-36")//城市-參與行動之前的文字跑完。
+        {
+            ReadButtonCheck(readNumber);
+        }
     }
 
-    void City1_1_16()
-    {   
-        if(PlayerPrefs.GetInt("Language") == 0)
-        {
-            readInformation = "Ahahahaha, there is no need for that . . .          \n(This one alone is already heavy enough for my neck . . .)";
-        }
-        if(PlayerPrefs.GetInt("Language") == 1)
-        {
-            readInformation = "啊哈哈哈，不用不用……          \n（现在这一个我脖子就已经快受不住了……）";
-        }
-        if(PlayerPrefs.GetInt("Language") == 2)
-        {
-            readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
-        }
-        typeSpeed = 3.0f;
-
-        CancelImage();
-        nellImage[2].active = true;
-        targetObj[0].GetComponent<CitySceneAnimation1>().AnneAnimator("Surprised");
-        text.text = "";
-        typeCount = 0;
-        readButton.active = false;
-        isType = true;
-    }
-
-    void City1_1_17()
+    public void TextNoHaveImage()
     {
-        if(PlayerPrefs.GetInt("Language") == 0)
-        {
-            readInformation = "N-no？               \nThen please tell me that you are not some old-fashioned guy who wants the moon, right?";
-        }
-        if(PlayerPrefs.GetInt("Language") == 1)
-        {
-            readInformation = "不要？               \n那，那你总没有老土到想要月亮吧？";
-        }
-        if(PlayerPrefs.GetInt("Language") == 2)
-        {
-            readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
-        }
-        typeSpeed = 1.0f;
-
-        CancelImage();
-        nellImage[12].active = true;
-        targetObj[0].GetComponent<CitySceneAnimation1>().AnneAnimator("Idle2");
+        text = textGroup[1];
         text.text = "";
-        typeCount = 0;
-        readButton.active = false;
-        isType = true;
+
+        textGroup[1].gameObject.active = true;
+        textGroup[0].gameObject.active = false;
+
+        imageGround.active = false;
+        faceGround.active = false;
     }
 
-    void City1_1_18()
+    public void TextHaveImage()
     {
-
-        if(PlayerPrefs.GetInt("Language") == 0)
-        {
-            readInformation = "Although it is not impossible . . .           \nbut recently that thing has just been secretly carved up . . .";
-        }
-        if(PlayerPrefs.GetInt("Language") == 1)
-        {
-            readInformation = "虽然也不是不可能……          \n但最近那玩意刚被秘密地瓜分干净了……";
-        }
-        if(PlayerPrefs.GetInt("Language") == 2)
-        {
-            readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
-        }
-        CancelImage();
-        nellImage[11].active = true;
+        text = textGroup[0];
         text.text = "";
-        typeCount = 0;
-        readButton.active = false;
-        isType = true;
+
+        textGroup[0].gameObject.active = true;
+        textGroup[1].gameObject.active = false;
+
+        imageGround.active = true;
+        faceGround.active = true;
     }
 
-    void City1_1_19()
-    {    
-        if(PlayerPrefs.GetInt("Language") == 0)
-        {
-            readInformation = "(The moon?!)";
-        }
-        if(PlayerPrefs.GetInt("Language") == 1)
-        {
-            readInformation = "（月亮嘛？！）";
-        }
-        if(PlayerPrefs.GetInt("Language") == 2)
-        {
-            readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
-        }
-        typeSpeed = 3.0f;
 
-        CancelImage();
-        nellImage[5].active = true;
-        text.text = "";
-        typeCount = 0;
-        readButton.active = false;
-        isType = true;
-    }
-
-    void City1_1_20()
-    {  
-        if(PlayerPrefs.GetInt("Language") == 0)
-        {
-            readInformation = "Say . . .          \nIt seems that there are still people working overtime in my company . . .";
-        }
-        if(PlayerPrefs.GetInt("Language") == 1)
-        {
-            readInformation = "说起来……         \n似乎我公司里还有人在加班啊……？";
-        }
-        if(PlayerPrefs.GetInt("Language") == 2)
-        {
-            readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
-        }
-        typeSpeed = 1.0f;
-
-        CancelImage();
-        nellImage[12].active = true;
-        text.text = "";
-        typeCount = 0;
-        readButton.active = false;
-        isType = true;
-    }
-
-    void City1_1_21()
-    {    
-        if(PlayerPrefs.GetInt("Language") == 0)
-        {
-            readInformation = "These damn lazy bastards!Slacking off during the daytime, can't get the job done, and I have to pay the electricity bill for them to work overtime!";
-        }
-        if(PlayerPrefs.GetInt("Language") == 1)
-        {
-            readInformation = "这些该死的懒鬼！白天白天摸鱼，到了下班时间东西做不完了，晚上加班还得我给他们交电费！";
-        }
-        if(PlayerPrefs.GetInt("Language") == 2)
-        {
-            readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
-        }
-
-        CancelImage();
-        nellImage[14].active = true;
-        text.text = "";
-        typeCount = 0;
-        readButton.active = false;
-        isType = true;
-    }
-
-    void City1_1_22()
-    {    
-        if(PlayerPrefs.GetInt("Language") == 0)
-        {
-             readInformation = "Wait . . .           \nI can make them pay the bill!";
-        }
-        if(PlayerPrefs.GetInt("Language") == 1)
-        {
-            readInformation = "诶……？          \n按，按这个道理，我可以让他们去交电费啊？";
-        }
-        if(PlayerPrefs.GetInt("Language") == 2)
-        {
-            readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
-        }
-        CancelImage();
-        nellImage[12].active = true;
-        text.text = "";
-        typeCount = 0;
-        readButton.active = false;
-        isType = true;
-    }
-
-    void City1_1_23()
-    {    
-        if(PlayerPrefs.GetInt("Language") == 0)
-        {
-            readInformation = "What!?";
-        }
-        if(PlayerPrefs.GetInt("Language") == 1)
-        {
-            readInformation = "哈！？";
-        }
-        if(PlayerPrefs.GetInt("Language") == 2)
-        {
-            readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
-        }
-        typeSpeed = 3.0f;
-
-        CancelImage();
-        nellImage[5].active = true;
-        targetObj[0].GetComponent<CitySceneAnimation1>().AnneAnimator("Surprised");
-        text.text = "";
-        typeCount = 0;
-        readButton.active = false;
-        isType = true;
-    }
-
-    void City1_1_24()
+    private void FixedUpdate()
     {
-        if(PlayerPrefs.GetInt("Language") == 0)
+        if (isType)
         {
-            readInformation = "That's right!           \nI'll make them pay the electricity bill for me!";
-        }
-        if(PlayerPrefs.GetInt("Language") == 1)
-        {
-            readInformation = "对！          \n我要让他们替我交电费！";
-        }
-        if(PlayerPrefs.GetInt("Language") == 2)
-        {
-            readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
-        }
-        typeSpeed = 1.0f;
+            time -= typeSpeed * Mathf.Max(0.01f, Time.deltaTime);//0.05=(1/50),50f=25x2，25為1。故上2下1再乘1所得。
+            if (time <= 0 && typeCount < readInformation.Length)
+            {
+                text.text = text.text + readInformation[typeCount];
+                typeCount++;
+                time = 0.05f;
 
-        CancelImage();
-        nellImage[14].active = true;
-        targetObj[0].GetComponent<CitySceneAnimation1>().KusakaAnimator("HeadDown");
-        text.text = "";
-        typeCount = 0;
-        readButton.active = false;
-        isType = true;
+                if (PlayerPrefs.GetInt("Language") == 0)
+                {
+                    if (typeCount < readInformation.Length)
+                    {
+                        text.text = text.text + readInformation[typeCount];//正常速度的一半...
+                        typeCount++;
+                    }
+                }
+            }
+            if (typeCount == readInformation.Length)//這個實做在return按下的次數上。
+            {
+                readButton.active = ReadButtonCheck();
+
+                isType = false;//切換狀態於打字完成
+                InterruptTheConversation();//(當對話沒讀完直接測試的時候）
+            }
+
+            if (isFastRead)
+            {
+                if (Input.GetKeyDown(InputControllerScript.JumpKeyCode) == true || Input.GetKeyDown(KeyCode.Joystick1Button0) == true || Input.GetMouseButtonDown(0)  == true || Input.GetKeyDown(InputControllerScript.ActionKeyCode) == true || Input.GetKeyDown(KeyCode.Joystick1Button2) == true)
+                {
+                    if (ReadButtonCheck() && fastReadCDTime < 0)
+                    {
+                        fastReadCDTime = 0.25f;
+                        text.text = readInformation;
+                        readButton.active = ReadButtonCheck();
+
+                        isType = false;
+                    }
+                    else
+                    {
+                        ReadButtonCheck();
+                    }
+                }
+            }
+        }
     }
 
-    void City1_1_25()
-    {  
-        if(PlayerPrefs.GetInt("Language") == 0)
-        {
-            readInformation = "Mr.Kusaka, you are drunk . . .";
-        }
-        if(PlayerPrefs.GetInt("Language") == 1)
-        {
-            readInformation = "日下少爷，您醉了……";
-        }
-        if(PlayerPrefs.GetInt("Language") == 2)
-        {
-            readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
-        }
-        typeSpeed = 3.0f;
-
-        CancelImage();
-        nellImage[2].active = true;
-        targetObj[0].GetComponent<CitySceneAnimation1>().AnneAnimator("Idle");
-        text.text = "";
-        typeCount = 0;
-        readButton.active = false;
-        isType = true;
-    }
-
-    void City1_1_26()
-    {    
-        if(PlayerPrefs.GetInt("Language") == 0)
-        {
-            readInformation = "I'm not drunk.                    \nHmm,where is . . . my . . . phone?";
-        }
-        if(PlayerPrefs.GetInt("Language") == 1)
-        {
-            readInformation = "我没~醉。           \n诶……我手机呢？";
-        }
-        if(PlayerPrefs.GetInt("Language") == 2)
-        {
-            readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
-        }
-        typeSpeed = 1.0f;
-
-        CancelImage();
-        nellImage[13].active = true;
-        targetObj[0].GetComponent<CitySceneAnimation1>().KusakaAnimator("Smoking");
-        text.text = "";
-        typeCount = 0;
-        readButton.active = false;
-        isType = true;
-    }
-
-    void City1_1_27()
-    {    
-        if(PlayerPrefs.GetInt("Language") == 0)
-        {
-            readInformation = "Bah，it got a voice assistant anyway.                    \nHey, voice assistant, send a message to the work group for me!";
-        }
-        if(PlayerPrefs.GetInt("Language") == 1)
-        {
-            readInformation = "算了，反正现在有语音助手了。          \n语音助手，帮我发一条消息在工作群里！";
-        }
-        if(PlayerPrefs.GetInt("Language") == 2)
-        {
-            readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
-        }
-        CancelImage();
-        nellImage[13].active = true;
-        text.text = "";
-        typeCount = 0;
-        readButton.active = false;
-        isType = true;
-    }
-
-    void City1_1_28()
-    {   
-        if(PlayerPrefs.GetInt("Language") == 0)
-        {
-            readInformation = "OK.";
-        }
-        if(PlayerPrefs.GetInt("Language") == 1)
-        {
-            readInformation = "好的。";
-        }
-        if(PlayerPrefs.GetInt("Language") == 2)
-        {
-            readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
-        }
-        typeSpeed = 3.0f;
-
-        CancelImage();
-        nellImage[20].active = true;
-        text.text = "";
-        typeCount = 0;
-        readButton.active = false;
-        isType = true;
-    }
-
-    void City1_1_29()
+    private bool ReadButtonCheck()//用來判斷按鈕是否開啟的
     {
-        if(PlayerPrefs.GetInt("Language") == 0)
+        //純文字
+        if (readNumber == "Text1-5-Demo4")
         {
-            readInformation = "You guys who work overtime at night should pay the extra electricity bill!";
+            return false;
         }
-        if(PlayerPrefs.GetInt("Language") == 1)
+        if (readNumber == "1-6-5")
         {
-            readInformation = "经常加班的几个人把公司晚上电费出一下！";
+            return false;
         }
-        if(PlayerPrefs.GetInt("Language") == 2)
+        if (readNumber=="Sand1-1-15x")
         {
-            readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
+            return false;
         }
-        typeSpeed = 1.0f;
-
-        CancelImage();
-        nellImage[13].active = true;
-        text.text = "";
-        typeCount = 0;
-        readButton.active = false;
-        isType = true;
-    }
-
-    void City1_1_30()
-    {    
-        if(PlayerPrefs.GetInt("Language") == 0)
+        if (readNumber=="Sand1-1-51")
         {
-            readInformation = "......................................\n                           \nMassage sent.";
+            return false;
         }
-        if(PlayerPrefs.GetInt("Language") == 1)
+        if (readNumber=="Sand1-1-52")
         {
-            readInformation = "......................................\n                           \n已发送。";
+            return false;
         }
-        if(PlayerPrefs.GetInt("Language") == 2)
+        if (readNumber == "1-6-E15")
         {
-            readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
+            return false;
         }
-        typeSpeed = 3.0f;
-
-        CancelImage();
-        nellImage[20].active = true;
-        text.text = "";
-        typeCount = 0;
-        readButton.active = false;
-        isType = true;
-    }   
-
-    void City1_1_31()
-    {  
-        if(PlayerPrefs.GetInt("Language") == 0)
+        if (readNumber == "1-6-E16")
         {
-            readInformation = "Mr.Kusaka, let me drive you back home . . .";
+            return false;
         }
-        if(PlayerPrefs.GetInt("Language") == 1)
+        if (readNumber == "1-6-E17")
         {
-            readInformation = "日下少爷，我开车送您回去吧……";
+            return false;
         }
-        if(PlayerPrefs.GetInt("Language") == 2)
-        {
-            readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
-        }
-        CancelImage();
-        nellImage[2].active = true;
-        targetObj[0].GetComponent<CitySceneAnimation1>().AnneAnimator("Idle2");
-        text.text = "";
-        typeCount = 0;
-        readButton.active = false;
-        isType = true;
-    }
-
-    void City1_1_32()
-    {    
-        if(PlayerPrefs.GetInt("Language") == 0)
-        {
-            readInformation = "I'm not drunk . . .           \nthe night has just begun, you know?";
-        }
-        if(PlayerPrefs.GetInt("Language") == 1)
-        {
-            readInformation = "我没~醉……          \n咱俩的夜生活才刚刚开始呢……";
-        }
-        if(PlayerPrefs.GetInt("Language") == 2)
-        {
-            readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
-        }
-        typeSpeed = 1.0f;
-
-        CancelImage();
-        nellImage[13].active = true;
-        text.text = "";
-        typeCount = 0;
-        readButton.active = false;
-        isType = true;
-    }
-
-    void City1_1_33()
-    {
-        if(PlayerPrefs.GetInt("Language") == 0)
-        {
-            readInformation = "Mr.Kusaka, are you smoking a cigar through your nose?";
-        }
-        if(PlayerPrefs.GetInt("Language") == 1)
-        {
-            readInformation = "日下少爷，您是在用鼻子抽雪茄嘛？";
-        }
-        if(PlayerPrefs.GetInt("Language") == 2)
-        {
-            readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
-        }
-        typeSpeed = 3.0f;
-
-        CancelImage();
-        nellImage[2].active = true;
-        targetObj[0].GetComponent<CitySceneAnimation1>().AnneAnimator("Surprised");
-        text.text = "";
-        typeCount = 0;
-        readButton.active = false;
-        isType = true;
-    }
-
-    void City1_1_34()
-    {  
-        if(PlayerPrefs.GetInt("Language") == 0)
-        {
-            readInformation = "Ah.";
-        }
-        if(PlayerPrefs.GetInt("Language") == 1)
-        {
-            readInformation = "啊。";
-        }
-        if(PlayerPrefs.GetInt("Language") == 2)
-        {
-            readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
-        }
-        typeSpeed = 1.0f;
-
-        CancelImage();
-        nellImage[13].active = true;
-        text.text = "";
-        typeCount = 0;
-        readButton.active = false;
-        isType = true;
-    }
-
-    void City1_1_35()
-    {
-        if(PlayerPrefs.GetInt("Language") == 0)
-        {
-            readInformation = "(This guy can't even walk straight, I must drive him home before he does anything stupid again.)";
-        }
-        if(PlayerPrefs.GetInt("Language") == 1)
-        {
-            readInformation = "（这家伙真是醉的不轻，得赶紧把他送回家，省的他再惹事。）";
-        }
-        if(PlayerPrefs.GetInt("Language") == 2)
-        {
-            readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
-        }
-        typeSpeed = 3.0f;
-
-        CancelImage();
-        nellImage[2].active = true;
-        text.text = "";
-        typeCount = 0;
-        readButton.active = false;
-        isType = true;
-    }
-
-    void City1_1_36()
-    {  
-        if(PlayerPrefs.GetInt("Language") == 0)
-        {
-            readInformation = "See? Let me-";
-        }
-        if(PlayerPrefs.GetInt("Language") == 1)
-        {
-            readInformation = "你看吧？让我";
-        }
-        if(PlayerPrefs.GetInt("Language") == 2)
-        {
-            readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
-        }
-        typeSpeed = 1.0f;
-
-        CancelImage();
-        nellImage[3].active = true;
-        text.text = "";
-        typeCount = 0;
-        readButton.active = false;
-        isType = true;
-    }
-
-    void City1_1_37()
-    {  
-        if(PlayerPrefs.GetInt("Language") == 0)
-        {
-            readInformation = "";
-        }
-        if(PlayerPrefs.GetInt("Language") == 1)
-        {
-            readInformation = "";
-        }
-        if(PlayerPrefs.GetInt("Language") == 2)
-        {
-            readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
-        }
-        typeSpeed = 2.0f;
         
-        CancelImage();
-        nellImage[14].active = true;
-        text.text = "";
-        typeCount = 0;
-        readButton.active = false;
-        isType = true;
+        if (readNumber=="Shop-1-A2")
+        {
+            return false;
+        }
+        if (readNumber == "Shop-1-B1")
+        {
+            return false;
+        }
+        if (readNumber == "Shop-1-B20")
+        {
+            return false;
+        }
+        if (readNumber=="Shop-1-D1")
+        {
+            return false;
+        }
+        if (readNumber == "City1-1-3")
+        {
+            return false;
+        }
+        if (readNumber == "City1-1-4")
+        {
+            return false;
+        }
+        if (readNumber == "City1-1-5")
+        {
+            return false;
+        }
+        if (readNumber == "City1-1-36")
+        {
+            return false;
+        }
+        if (readNumber == "City1-1-37")
+        {
+            return false;
+        }
+        if (readNumber=="City1-1-40")
+        {
+            return false;
+        }
+        if (readNumber == "City1-1-41")
+        {
+            return false;
+        }
+        if (readNumber == "City1-1-42")
+        {
+            return false;
+        }
+        return true;
     }
 
-    void City1_1_38()
-    {    
-        if(PlayerPrefs.GetInt("Language") == 0)
-        {
-            readInformation = "Kyaaaaa!";
-        }
-        if(PlayerPrefs.GetInt("Language") == 1)
-        {
-            readInformation = "呀啊啊！";
-        }
-        if(PlayerPrefs.GetInt("Language") == 2)
-        {
-            readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
-        }
-        typeSpeed = 3.0f;
-
-        CancelImage();
-        nellImage[4].active = true;
-        text.text = "";
-        typeCount = 0;
-        readButton.active = false;
-        isType = true;
-    }
-
-    void City1_1_39()
-    {    
-        if(PlayerPrefs.GetInt("Language") == 0)
-        {
-            readInformation = "I'm . . .           \nnot drunk.";
-        }
-        if(PlayerPrefs.GetInt("Language") == 1)
-        {
-            readInformation = "老子……          \n没醉。";
-        }
-        if(PlayerPrefs.GetInt("Language") == 2)
-        {
-            readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
-        }
-        typeSpeed = 3.0f;
-
-        CancelImage();
-        nellImage[15].active = true;
-        targetObj[0].GetComponent<CitySceneAnimation1>().AnneAnimator("Surprised");
-        targetObj[0].GetComponent<CitySceneAnimation1>().KusakaAnimator("Idle");
-        text.text = "";
-        typeCount = 0;
-        readButton.active = false;
-        isType = true;
-    }
-
-    void City1_1_40()
-    {  
-        if(PlayerPrefs.GetInt("Language") == 0)
-        {
-            readInformation = "Eh heh heh heh heh heh, my little sweetheart . . .          \nas what I had just said, the night has just begun . . .";
-        }
-        if(PlayerPrefs.GetInt("Language") == 1)
-        {
-            readInformation = "诶嘿嘿嘿嘿嘿，我的小甜心~          \n你觉得今天晚上就这么结束了？";
-        }
-        if(PlayerPrefs.GetInt("Language") == 2)
-        {
-            readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
-        }
-        typeSpeed = 0.5f;
-
-        CancelImage();
-        nellImage[15].active = true;
-        text.text = "";
-        typeCount = 0;
-        readButton.active = false;
-        isType = true;
-    }
-
-    void City1_1_41()
-    {    
-        if(PlayerPrefs.GetInt("Language") == 0)
-        {
-            readInformation = "Come on,                     \nlet's head to the hotel for a-";
-        }
-        if(PlayerPrefs.GetInt("Language") == 1)
-        {
-            readInformation = "来吧~                    \n让我们去宾馆里好好亲热亲热~";
-        }
-        if(PlayerPrefs.GetInt("Language") == 2)
-        {
-            readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
-        }
-        CancelImage();
-        nellImage[15].active = true;
-        text.text = "";
-        typeCount = 0;
-        readButton.active = false;
-        isType = true;
-    }
-
-    void City1_1_42()
+    public void Update()
     {
-        if(PlayerPrefs.GetInt("Language") == 0)
-        {
-            readInformation = "";
-        }
-        if(PlayerPrefs.GetInt("Language") == 1)
-        {
-            readInformation = "";
-        }
-        if(PlayerPrefs.GetInt("Language") == 2)
-        {
-            readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
-        }
-        typeSpeed = 3.0f;
+        fastReadCDTime -= 1f * Time.deltaTime;
 
-        CancelImage();
-        nellImage[16].active = true;
-        text.text = "";
-        typeCount = 0;
-        readButton.active = false;
-        isType = true;
-    }
-    #endregion
-    #region Sand1_1
-    void Sand1_1_1()
-    {    
-        if(PlayerPrefs.GetInt("Language") == 0)
-        {
-            readInformation = "I'm finally here! The uninhabited southern island!";    
-        }
         if(PlayerPrefs.GetInt("Language") == 1)
         {
-            readInformation = "终于到了！南半球的无人岛！";
-        }
-        if(PlayerPrefs.GetInt("Language") == 2)
-        {
-            readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
-        }
-        CancelImage();
-        nellImage[12].active = true;
-        text.text = "";
-        typeCount = 0;
-        readButton.active = false;
-        isType = true;
-    }
 
-    void Sand1_1_2()
-    {    
-        if(PlayerPrefs.GetInt("Language") == 0)
-        {
-            readInformation = "Despite the awful nausea, it was all worth it!";   
+            try
+            {
+                text.font = toFont[1];
+            }catch{
+
+            }
         }
-        if(PlayerPrefs.GetInt("Language") == 1)
+
+        if (isShow)
         {
-            readInformation = "虽然晕船很痛苦，但是这一切都是值得的！";
+            if (this.GetComponent<RectTransform>().rect.width < 448f)
+            {
+                this.GetComponent<RectTransform>().sizeDelta = new Vector2(this.GetComponent<RectTransform>().rect.width + 2000f * Time.deltaTime, this.GetComponent<RectTransform>().rect.height);
+                UIGroup.active = false;
+            }
+            if(this.GetComponent<RectTransform>().rect.width <= 448f && !isShowComplete)
+            {
+                isShowComplete = true;
+                isType = true;
+            }
+
+            if(isCannotMove == true)
+            {
+                nellRigidbody2D.velocity = new Vector2(0, nellRigidbody2D.velocity.y);
+            }
+            //讀取文字!
         }
-        if(PlayerPrefs.GetInt("Language") == 2)
+
+        if (!isShow)
         {
-            readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
+            if (this.GetComponent<RectTransform>().rect.width > 0f)
+            {
+                this.GetComponent<RectTransform>().sizeDelta = new Vector2(this.GetComponent<RectTransform>().rect.width - 2000f * Time.deltaTime, this.GetComponent<RectTransform>().rect.height);
+                UIGroup.active = true;
+            }
+            isType = false;
+            readButton.active = false;
         }
-        CancelImage();
-        nellImage[16].active = true;
-        text.text = "";
-        typeCount = 0;
-        readButton.active = false;
-        isType = true;
+
+        if (readButton.active)
+        {
+            if (Input.GetMouseButtonDown(0) == true || Input.GetKeyDown(InputControllerScript.ActionKeyCode) == true || Input.GetKeyDown(KeyCode.Joystick1Button2) == true)
+            {
+                if(fastReadCDTime < 0)
+                {
+                    ReadButtonCheck(readNumber);
+                }
+            }
+        }
     }
 
-    void Sand1_1_4()
-    {   
-        if(PlayerPrefs.GetInt("Language") == 0)
-        {
-            readInformation = "Hooold it riiiight theeere! ";
-        }
-        if(PlayerPrefs.GetInt("Language") == 1)
-        {
-            readInformation = "等——等——";
-        }
-        if(PlayerPrefs.GetInt("Language") == 2)
-        {
-            readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
-        }
-        CancelImage();
-        nellImage[19].active = true;
-        text.text = "";
-        typeCount = 0;
-        readButton.active = false;
-        isType = true;
-    }
 
-    void Sand1_1_3()
-    {  
-        if(PlayerPrefs.GetInt("Language") == 0)
-        {
-            readInformation = "So, here it begins! Nell's life on the uninhabited island, far away from all the hustle and bustle~~~";
-        }
-        if(PlayerPrefs.GetInt("Language") == 1)
-        {
-            readInformation = "那么诺尔远离喧嚣人世的无人岛生活就此开始啦～～～";
-        }
-        if(PlayerPrefs.GetInt("Language") == 2)
-        {
-            readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
-        }
-        CancelImage();
-        nellImage[4].active = true;
-        text.text = "";
-        typeCount = 0;
-        readButton.active = false;
-        isType = true;
-    }
 
-    void Sand1_1_5()
-    {    
-        if(PlayerPrefs.GetInt("Language") == 0)
+    //開始寫開啟文字相關的函式
+    public void ReadButton(string _readNumber)
+    {
+        if (_readNumber == "ShopGuest-1-1")
         {
-            readInformation = "Eeeeh? A lion? \nIt said it's an uninhabited island online? ";
+            readNumber = _readNumber;
+            ShopGuest_1_1();
         }
-        if(PlayerPrefs.GetInt("Language") == 1)
+        if (_readNumber == "ShopGuest-1-2")
         {
-            readInformation = "诶诶？有狮子？\n可网上说这是座无人岛啊？";
+            readNumber = _readNumber;
+            ShopGuest_1_2();
         }
-        if(PlayerPrefs.GetInt("Language") == 2)
+        if (_readNumber == "ShopGuest-1-3")
         {
-            readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
+            readNumber = _readNumber;
+            ShopGuest_1_3();
         }
-        CancelImage();
-        nellImage[7].active = true;
-        text.text = "";
-        typeCount = 0;
-        readButton.active = false;
-        isType = true;
-    }
 
-    void Sand1_1_6()
-    {    
-        if(PlayerPrefs.GetInt("Language") == 0)
+        if (_readNumber == "CityStory1-1-1")
         {
-            readInformation = "And judging by how you are dressed... You are not a native or someone stranded ... \nDon't tell me someone actually lives here.";
+            readNumber = _readNumber;
+            CityStory1_1_1();
         }
-        if(PlayerPrefs.GetInt("Language") == 1)
+        if (_readNumber == "CityStory1-2-1")
         {
-            readInformation = "而且看你这幅打扮，也不像是原始部落的住民或者海难遇难者。\n难道这个岛上其实上有人住的嘛？";
+            readNumber = _readNumber;
+            CityStory1_2_1();
         }
-        if(PlayerPrefs.GetInt("Language") == 2)
+        if (_readNumber == "CityStory1-3-1")
         {
-            readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
+            readNumber = _readNumber;
+            CityStory1_3_1();
         }
-        CancelImage();
-        nellImage[8].active = true;
-        text.text = "";
-        typeCount = 0;
-        readButton.active = false;
-        isType = true;
-    }
+        if (_readNumber == "CityStory1-3x-1")
+        {
+            readNumber = _readNumber;
+            CityStory1_3x_1();
+        }
+        if (_readNumber == "City1-1-1")
+        {
+            readNumber = _readNumber;
+            City1_1_1();
+        }
+        if (_readNumber == "City1-1-3")
+        {
+            readNumber = _readNumber;
+            City1_1_3();
+        }
+        if (_readNumber == "City1-1-4")
+        {
+            readNumber = _readNumber;
+            City1_1_4();
+        }
+        if (_readNumber == "City1-1-5")
+        {
+            readNumber = _readNumber;
+            City1_1_5();
+        }
+        if (_readNumber == "City1-1-6")
+        {
+            readNumber = _readNumber;
+            City1_1_6();
+        }
+        if (_readNumber == "City1-1-7")
+        {
+            readNumber = _readNumber;
+            City1_1_7();
+        }
+        if (_readNumber == "City1-1-18")
+        {
+            readNumber = _readNumber;
+            City1_1_18();
+        }
+        if (_readNumber == "City1-1-21")
+        {
+            readNumber = _readNumber;
+            City1_1_21();
+        }
+        if (_readNumber == "City1-1-22")
+        {
+            readNumber = _readNumber;
+            City1_1_22();
+        }
+        if (_readNumber == "City1-1-24")
+        {
+            readNumber = _readNumber;
+            City1_1_24();
+        }
+        if (_readNumber == "City1-1-25")
+        {
+            readNumber = _readNumber;
+            City1_1_25();
+        }
+        if (_readNumber == "City1-1-33")
+        {
+            readNumber = _readNumber;
+            City1_1_33();
+        }
+        if (_readNumber == "City1-1-35")
+        {
+            readNumber = _readNumber;
+            City1_1_35();
+        }
+        if (_readNumber == "City1-1-40")
+        {
+            readNumber = _readNumber;
+            City1_1_40();
+        }
+        if (_readNumber == "City1-1-41")
+        {
+            readNumber = _readNumber;
+            City1_1_41();
+        }
+        if (_readNumber == "City1-1-42")
+        {
+            readNumber = _readNumber;
+            City1_1_42();
+        }
+        if (_readNumber == "City2-1-1")
+        {
+            readNumber = _readNumber;
+            City2_1_1();
+        }
+        if (_readNumber == "City3T-1-1")
+        {
+            readNumber = _readNumber;
+            City3T_1_1();
+        }
 
-    void Sand1_1_7()
-    {    
-        if(PlayerPrefs.GetInt("Language") == 0)
+        TextHaveImage();
+        if (_readNumber == "Sand1-1-1")
         {
-            readInformation = "Goddamn FoxFoxGo, can't trust a single word on it.";
+            readNumber = _readNumber;
+            Sand1_1_1();
         }
-        if(PlayerPrefs.GetInt("Language") == 1)
+        if (_readNumber == "Sand1-1-3")
         {
-            readInformation = "可恶的索狐搜索引擎，就没有一个信息是靠谱的！";
+            readNumber = _readNumber;
+            Sand1_1_3();
         }
-        if(PlayerPrefs.GetInt("Language") == 2)
+        if (_readNumber == "Sand1-1-4")
         {
-            readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
+            readNumber = _readNumber;
+            Sand1_1_4();
         }
-        CancelImage();
-        nellImage[2].active = true;
-        text.text = "";
-        typeCount = 0;
-        readButton.active = false;
-        isType = true;
-    }
+        if (_readNumber == "Sand1-1-5")
+        {
+            readNumber = _readNumber;
+            Sand1_1_5();
+        }
+        if (_readNumber == "Sand1-1-8")
+        {
+            readNumber = _readNumber;
+            Sand1_1_8();
+        }
+        if (_readNumber == "Sand1-1-15")
+        {
+            readNumber = _readNumber;
+            Sand1_1_15();
+        }
+        if (_readNumber == "Sand1-1-15x")
+        {
+            readNumber = _readNumber;
+            Sand1_1_15x();
+        }
+        if (_readNumber == "Sand1-1-16")
+        {
+            readNumber = _readNumber;
+            Sand1_1_16();
+            targetObj[0].GetComponent<SandSceneScript>().Action29();
+        }
+        if (_readNumber == "Sand1-1-52")
+        {
+            TextHaveImage();
+            readNumber = _readNumber;
+            Sand1_1_52();
+        }
 
-    void Sand1_1_8()
-    {    
-        if(PlayerPrefs.GetInt("Language") == 0)
+        if (_readNumber == "Shop-1-A1")
         {
-            readInformation = "Ehh...\nLet's start at the beginning if you don't mind, you are...?";
+            readNumber = _readNumber;
+            Shop_1_A1();
         }
-        if(PlayerPrefs.GetInt("Language") == 1)
+        if (_readNumber == "Shop-1-A2")
         {
-            readInformation = "诶……\n先不说那些，请问你是谁啊？";
+            readNumber = _readNumber;
+            Shop_1_A2();
         }
-        if(PlayerPrefs.GetInt("Language") == 2)
+        if (_readNumber == "Shop-1-A3")
         {
-            readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
+            readNumber = _readNumber;
+            Shop_1_A3();
         }
-        CancelImage();
-        nellImage[20].active = true;
-        text.text = "";
-        typeCount = 0;
-        readButton.active = false;
-        isType = true;
-    }
+        if (_readNumber == "Shop-1-A8")
+        {
+            readNumber = _readNumber;
+            Shop_1_A8();
+        }
+        if (_readNumber == "Shop-1-A9")
+        {
+            readNumber = _readNumber;
+            Shop_1_A9();
+        }
+        if (_readNumber == "Shop-1-A11")
+        {
+            readNumber = _readNumber;
+            Shop_1_A11();
+        }
+        if (_readNumber == "Shop-1-A17")
+        {
+            readNumber = _readNumber;
+            Shop_1_A17();
+        }
+        if (_readNumber == "Shop-1-B1")
+        {
+            readNumber = _readNumber;
+            Shop_1_B1();
+        }
+        if (_readNumber == "Shop-1-B8")
+        {
+            readNumber = _readNumber;
+            Shop_1_B8();
+        }
+        if (_readNumber == "Shop-1-B20")
+        {
+            readNumber = _readNumber;
+            Shop_1_B20();
+        }
+        if (_readNumber == "Shop-1-C1")
+        {
+            readNumber = _readNumber;
+            Shop_1_C1();
+        }
+        if (_readNumber == "Shop-1-C10")
+        {
+            readNumber = _readNumber;
+            Shop_1_C10();
+        }
+        if (_readNumber == "Shop-1-C28")
+        {
+            readNumber = _readNumber;
+            Shop_1_C28();
+        }
+        if (_readNumber == "Shop-1-D1")
+        {
+            readNumber = _readNumber;
+            Shop_1_D1();
+        }
+        if (_readNumber == "Shop-1-D2")
+        {
+            readNumber = _readNumber;
+            Shop_1_D2();
+        }
+        if (_readNumber == "Text1-5-S1")
+        {
+            readNumber = _readNumber;
+            Text1_5_S1();
+        }
+        if (_readNumber == "Text1-5-M2")
+        {
+            readNumber = _readNumber;
+            Text1_5_M2();
+        }
+        if (_readNumber == "Text1-5-M3")
+        {
+            readNumber = _readNumber;
+            Text1_5_M3();
+        }
+        if (_readNumber == "Text1-5-M4")
+        {
+            readNumber = _readNumber;
+            Text1_5_M4();
+        }
+        if (_readNumber == "Text1-5-M5")
+        {
+            readNumber = _readNumber;
+            Text1_5_M5();
+        }
+        if (_readNumber == "Text1-5-N1")
+        {
+            readNumber = _readNumber;
+            Text1_5_N1();
+        }
+        if (_readNumber == "Text1-5-N2")
+        {
+            readNumber = _readNumber;
+            Text1_5_N2();
+        }
+        if (_readNumber == "Text1-5-B1")
+        {
+            readNumber = _readNumber;
+            Text1_5_B1();
+        }
+        if (_readNumber == "Text1-5-B2")
+        {
+            readNumber = _readNumber;
+            Text1_5_B2();
+        }
+        if (_readNumber == "Text1-5-B3")
+        {
+            readNumber = _readNumber;
+            Text1_5_B3();
+        }
+        if (_readNumber == "Text1-5-B4")
+        {
+            readNumber = _readNumber;
+            Text1_5_B4();
+        }
+        if (_readNumber == "Text1-5-Demo1")
+        {
+            readNumber = _readNumber;
+            Text1_5_Demo1();
+        }
+        if (_readNumber == "Text1-5-Demo2")
+        {
+            readNumber = _readNumber;
+            Text1_5_Demo2();
+        }
+        if (_readNumber == "Text1-5-Demo3")
+        {
+            readNumber = _readNumber;
+            Text1_5_Demo3();
+        }
+        if (_readNumber == "Text1-5-Demo4")
+        {
+            readNumber = _readNumber;
+            Text1_5_Demo4();
+        }
+        if (_readNumber == "Text1-5-Demo5")
+        {
+            readNumber = _readNumber;
+            Text1_5_Demo5();
+        }
+        if (_readNumber == "Text1-5-Demo6")
+        {
+            readNumber = _readNumber;
+            Text1_5_Demo6();
+        }
+        if (_readNumber == "Text1-5-Demo7")
+        {
+            readNumber = _readNumber;
+            Text1_5_Demo7();
+        }
+        if (_readNumber == "Text1-5-Demo8")
+        {
+            readNumber = _readNumber;
+            Text1_5_Demo8();
+        }
+        if (_readNumber == "Text1-5-Demo9")
+        {
+            readNumber = _readNumber;
+            Text1_5_Demo9();
+        }
+        if (_readNumber == "Text1-5-Demo10")
+        {
+            readNumber = _readNumber;
+            Text1_5_Demo10();
+        }
+        if (_readNumber == "Text1-5-P2_1A")
+        {
+            readNumber = _readNumber;
+            Text1_5_P2_1A();
+        }
+        if (_readNumber == "Text1-5-P2_2A")
+        {
+            readNumber = _readNumber;
+            Text1_5_P2_2A();
+        }
+        if (_readNumber == "Text1-5-P3_1A")
+        {
+            readNumber = _readNumber;
+            Text1_5_P3_1A();
+        }
+        if (_readNumber == "Text1-5-P3_2A")
+        {
+            readNumber = _readNumber;
+            Text1_5_P3_2A();
+        }
+        if (_readNumber == "Text1-5-P3_3A")
+        {
+            readNumber = _readNumber;
+            Text1_5_P3_3A();
+        }
+        if (_readNumber == "Text1-5-P3_4A")
+        {
+            readNumber = _readNumber;
+            Text1_5_P3_4A();
+        }
+        if (_readNumber == "1-4-G")
+        {
+            readNumber = _readNumber;
+            Text1_4_G();
+        }
+        if (_readNumber == "T-T1-1test")
+        {
+            readNumber = _readNumber;
+            T_T1_1test();
+        }
+        if (_readNumber == "Text1-5-1A")
+        {
+            readNumber = _readNumber;
+            Text1_5_1A();
+        }
+        if (_readNumber == "T-1B-1_1")
+        {
+            readNumber = _readNumber;
+            TextT_1B_1_1();
+        }
+        if (_readNumber == "T-TR-F")
+        {
+            readNumber = _readNumber;
+            TextT_TR_F();
+        }
+        if (_readNumber == "T-TR-FX")
+        {
+            readNumber = _readNumber;
+            TextT_TR_FX();
+        }
+        if (_readNumber == "T-TF2-1")
+        {
+            readNumber = _readNumber;
+            TextT_TF2_1();
+        }
+        if (_readNumber == "T-TF2-2")
+        {
+            readNumber = _readNumber;
+            TextT_TF2_2();
+        }
+        if (_readNumber == "T-TF2-3")
+        {
+            readNumber = _readNumber;
+            TextT_TF2_3();
+        }
+        if (_readNumber == "T-TF2-4")
+        {
+            readNumber = _readNumber;
+            TextT_TF2_4();
+        }
+        if (_readNumber == "T-TF2-5")
+        {
+            readNumber = _readNumber;
+            TextT_TF2_5();
+        }
+        if (_readNumber == "T-TF2-6")
+        {
+            readNumber = _readNumber;
+            TextT_TF2_6();
+        }
+        if (_readNumber == "T-TF2-7")
+        {
+            readNumber = _readNumber;
+            TextT_TF2_7();
+        }
+        if (_readNumber == "T-TF2-8")
+        {
+            readNumber = _readNumber;
+            TextT_TF2_8();
+        }
+        if (_readNumber == "T-TF2-9")
+        {
+            readNumber = _readNumber;
+            TextT_TF2_9();
+        }
+        if (_readNumber == "T-TF1-1")
+        {
+            readNumber = _readNumber;
+            TextT_TF1_1();
+        }
+        if (_readNumber == "T-TF1-2")
+        {
+            readNumber = _readNumber;
+            TextT_TF1_2();
+        }
+        if (_readNumber == "T-TF1-3")
+        {
+            readNumber = _readNumber;
+            TextT_TF1_3();
+        }
+        if (_readNumber == "T-TF1-4")
+        {
+            readNumber = _readNumber;
+            TextT_TF1_4();
+        }
+        if (_readNumber == "T-TF1-5")
+        {
+            readNumber = _readNumber;
+            TextT_TF1_5();
+        }
+        if (_readNumber == "T-TF1-6")
+        {
+            readNumber = _readNumber;
+            TextT_TF1_6();
+        }
+        if (_readNumber == "T-TF1-7")
+        {
+            readNumber = _readNumber;
+            TextT_TF1_7();
+        }
+        if (_readNumber == "T-TF1-8")
+        {
+            readNumber = _readNumber;
+            TextT_TF1_8();
+        }
+        if (_readNumber == "T-TF1-9")
+        {
+            readNumber = _readNumber;
+            TextT_TF1_9();
+        }
+        if (_readNumber == "T-TF1-10")
+        {
+            readNumber = _readNumber;
+            TextT_TF1_10();
+        }
+        if (_readNumber == "T-TF1-11")
+        {
+            readNumber = _readNumber;
+            TextT_TF1_11();
+        }
+        if (_readNumber == "T-TF1-12")
+        {
+            readNumber = _readNumber;
+            TextT_TF1_12();
+        }
+        if (_readNumber == "T-TF1-13")
+        {
+            readNumber = _readNumber;
+            TextT_TF1_13();
+        }
+        if (_readNumber == "T-TF1-14")
+        {
+            readNumber = _readNumber;
+            TextT_TF1_14();
+        }
+        if (_readNumber == "T-TF1-15")
+        {
+            readNumber = _readNumber;
+            TextT_TF1_15();
+        }
+        if (_readNumber == "T-TF1-16")
+        {
+            readNumber = _readNumber;
+            TextT_TF1_16();
+        }
+        if (_readNumber == "T-TF1-17")
+        {
+            readNumber = _readNumber;
+            TextT_TF1_17();
+        }
+        if (_readNumber == "T-TF1-18")
+        {
+            readNumber = _readNumber;
+            TextT_TF1_18();
+        }
+        if (_readNumber == "T-TF1-19")
+        {
+            readNumber = _readNumber;
+            TextT_TF1_19();
+        }
+        if (_readNumber == "T-S-1")
+        {
+            readNumber = _readNumber;
+            TextT_S_1();
+        }
+        if (_readNumber == "T-S1-1")
+        {
+            readNumber = _readNumber;
+            TextT_S1_1();
+        }
+        if (_readNumber == "T-S1-1-1")
+        {
+            readNumber = _readNumber;
+            TextT_S1_1_1();
+        }
+        if (_readNumber == "T-S1-1-2")
+        {
+            readNumber = _readNumber;
+            TextT_S1_1_2();
+        }
+        if (_readNumber == "T-S1-1-3")
+        {
+            readNumber = _readNumber;
+            TextT_S1_1_3();
+        }
+        if (_readNumber == "T-S1-2")
+        {
+            readNumber = _readNumber;
+            TextT_S1_2();
+        }
+        if (_readNumber == "T-S2-1")
+        {
+            readNumber = _readNumber;
+            TextT_S2_1();
+        }
+        if (_readNumber == "T-1-1")
+        {
+            readNumber = _readNumber;
+            TextT_1_1();
+        }
+        if (_readNumber == "T-T2-1")
+        {
+            readNumber = _readNumber;
+            TextT_T2_1();
+        }
+        if (_readNumber == "T-T2-2")
+        {
+            readNumber = _readNumber;
+            TextT_T2_2();
+        }
+        if (_readNumber == "T-T3-1")
+        {
+            readNumber = _readNumber;
+            TextT_T3_1();
+        }
+        if (_readNumber == "T-T3-2")
+        {
+            readNumber = _readNumber;
+            TextT_T3_2();
+        }
+        if (_readNumber == "T-T3-3")
+        {
+            readNumber = _readNumber;
+            TextT_T3_3();
+        }
+        if (_readNumber == "T-T3-4")
+        {
+            readNumber = _readNumber;
+            TextT_T3_4();
+        }
+        if (_readNumber == "T-T5-1")
+        {
+            readNumber = _readNumber;
+            TextT_T5_1();
+        }
+        if (_readNumber == "T-T5-2")
+        {
+            readNumber = _readNumber;
+            TextT_T5_2();
+        }
+        if (_readNumber == "T-T7-1")
+        {
+            readNumber = _readNumber;
+            TextT_T7_1();
+        }
+        if (_readNumber == "T-T7-2")
+        {
+            readNumber = _readNumber;
+            TextT_T7_2();
+        }
+        if (_readNumber == "T-T7-3")
+        {
+            readNumber = _readNumber;
+            TextT_T7_3();
+        }
+        if (_readNumber == "T-T7-4")
+        {
+            readNumber = _readNumber;
+            TextT_T7_4();
+        }
+        if (_readNumber == "T-T7-5")
+        {
+            readNumber = _readNumber;
+            TextT_T7_5();
+        }
+        if (_readNumber == "T-T7-6")
+        {
+            readNumber = _readNumber;
+            TextT_T7_6();
+        }
+        if (_readNumber == "T-T7-7")
+        {
+            readNumber = _readNumber;
+            TextT_T7_7();
+        }
+        if (_readNumber == "T-T7-8")
+        {
+            readNumber = _readNumber;
+            TextT_T7_8();
+        }
+        if (_readNumber == "T-T7-9")
+        {
+            readNumber = _readNumber;
+            TextT_T7_9();
+        }
+        if (_readNumber == "T-T8-1")
+        {
+            readNumber = _readNumber;
+        }
+        if (_readNumber == "T-TZ-1")
+        {
+            readNumber = _readNumber;
+            TextT_TZ_1();
+        }
+        if (_readNumber == "T-TZ-2")
+        {
+            readNumber = _readNumber;
+            TextT_TZ_2();
+        }
+        if (_readNumber == "T-T6-1")
+        {
+            readNumber = _readNumber;
+            TextT_T6_1();
+        }
+        if (_readNumber == "T-T6-2")
+        {
+            readNumber = _readNumber;
+            TextT_T6_2();
+        }
+        if (_readNumber == "T-T6-3")
+        {
+            readNumber = _readNumber;
+            TextT_T6_3();
+        }
+        if (_readNumber == "T-T4-1")
+        {
+            readNumber = _readNumber;
+            TextT_T4_1();
+        }
+        if (_readNumber == "T-T4-2")
+        {
+            readNumber = _readNumber;
+            TextT_T4_2();
+        }
+        if (_readNumber == "T-T4-3")
+        {
+            readNumber = _readNumber;
+            TextT_T4_3();
+        }
+        if (_readNumber == "T-T4-4")
+        {
+            readNumber = _readNumber;
+            TextT_T4_4();
+        }
+        if (_readNumber == "T-TR-5")
+        {
+            readNumber = _readNumber;
+            TextT_TR_5();
+            TextNoHaveImage();
+        }
+        if (_readNumber == "T-TR-3")
+        {
+            readNumber = _readNumber;
+            TextT_TR_3();
+            TextNoHaveImage();
+        }
+        if (_readNumber == "T-TR-3-2")
+        {
+            readNumber = _readNumber;
+            TextT_TR_3_2();
+        }
+        if (_readNumber == "T-TR-2")
+        {
+            readNumber = _readNumber;
+            TextT_TR_2();
+            TextNoHaveImage();
+        }
+        if (_readNumber == "T-T-1")
+        {
+            readNumber = _readNumber;
+            TextT_T_1();
+            TextNoHaveImage();
+        }
+        if (_readNumber == "T-T-2")
+        {
+            readNumber = _readNumber;
+            TextT_T_2();
+        }
+        if (_readNumber == "T-T-3")
+        {
+            readNumber = _readNumber;
+            TextT_T_3();
+        }
+        if (_readNumber == "T-T-4")
+        {
+            readNumber = _readNumber;
+            TextT_T_4();
+        }
+        if (_readNumber == "T-T-5")
+        {
+            readNumber = _readNumber;
+            TextT_T_5();
+        }
+        if (_readNumber == "T-T-6")
+        {
+            readNumber = _readNumber;
+            TextT_T_6();
+        }
+        if (_readNumber == "T-T-7")
+        {
+            readNumber = _readNumber;
+            TextT_T_7();
+        }
+        if (_readNumber == "T-T-8")
+        {
+            readNumber = _readNumber;
+            TextT_T_8();
+        }
+        if (_readNumber == "T-T-9")
+        {
+            readNumber = _readNumber;
+            TextT_T_9();
+        }
+        if (_readNumber == "T-T-10")
+        {
+            readNumber = _readNumber;
+            TextT_T_10();
+        }
+        if (_readNumber == "T-T-11")
+        {
+            readNumber = _readNumber;
+            TextT_T_11();
+        }
+        if (_readNumber == "T-T-12")
+        {
+            readNumber = _readNumber;
+            TextT_T_12();
+        }
+        if (_readNumber == "T-T-13")
+        {
+            readNumber = _readNumber;
+            TextT_T_13();
+        }
+        if (_readNumber == "T-T-14")
+        {
+            readNumber = _readNumber;
+            TextT_T_14();
+        }
+        if (_readNumber == "T-T-15")
+        {
+            readNumber = _readNumber;
+            TextT_T_15();
+        }
+        if (_readNumber == "T-T-16")
+        {
+            readNumber = _readNumber;
+            TextT_T_16();
+        }
+        if (_readNumber == "T-TBro-1")
+        {
+            readNumber = _readNumber;
+            TextT_TBro_1();
+        }
+        if (_readNumber == "T-TBro-2")
+        {
+            readNumber = _readNumber;
+            TextT_TBro_2();
+        }
+        if (_readNumber == "T-TBro-3")
+        {
+            readNumber = _readNumber;
+            TextT_TBro_3();
+        }
+        if (_readNumber == "1-1-1")
+        {
+            readNumber = _readNumber;
+            Text1_1_1();
+        }
+        if (_readNumber == "1-1-6")
+        {
+            readNumber = _readNumber;
+            Text1_1_6();
+        }
+        if (_readNumber == "1-2-1")
+        {
+            readNumber = _readNumber;
+            Text1_2_1();
+        }
+        if (_readNumber == "1-2-6")
+        {
+            readNumber = _readNumber;
+            Text1_2_6();
+        }
+        if (_readNumber == "1-3-1L")
+        {
+            readNumber = _readNumber;
+            Text1_3_1L();
+        }
+        if (_readNumber == "1-3-15L")
+        {
+            readNumber = _readNumber;
+            Text1_3_15L();
+        }
+        if (_readNumber == "1-3-1")
+        {
+            readNumber = _readNumber;
+            Text1_3_1();
+        }
+        if (_readNumber == "1-3-6")
+        {
+            readNumber = _readNumber;
+            Text1_3_6();
+        }
+        if (_readNumber == "1-4-1")
+        {
+            readNumber = _readNumber;
+            Text1_4_1();
+        }
+        if (_readNumber == "1-4-2")
+        {
+            readNumber = _readNumber;
+            Text1_4_2();
+        }
+        if (_readNumber == "1-4-3")
+        {
+            readNumber = _readNumber;
+            Text1_4_3();
+        }
+        if (_readNumber == "1-4-M1")
+        {
+            readNumber = _readNumber;
+            Text1_4_M1();
+        }
+        if (_readNumber == "1-4-M2")
+        {
+            readNumber = _readNumber;
+            Text1_4_M2();
+        }
+        if (_readNumber == "1-4-M3")
+        {
+            readNumber = _readNumber;
+            Text1_4_M3();
+        }
+        if (_readNumber == "1-4-M4")
+        {
+            readNumber = _readNumber;
+            Text1_4_M4();
+        }
+        if (_readNumber == "1-4-M5")
+        {
+            readNumber = _readNumber;
+            Text1_4_M5();
+        }
+        if (_readNumber == "T-T9-1")
+        {
+            readNumber = _readNumber;
+            TextT_T9_1();
+        }
+        if (_readNumber == "T-T9-2")
+        {
+            readNumber = _readNumber;
+            TextT_T9_2();
+        }
+        if (_readNumber == "T-T9-3")
+        {
+            readNumber = _readNumber;
+            TextT_T9_3();
+        }
+        if (_readNumber == "T-T9-4")
+        {
+            readNumber = _readNumber;
+            TextT_T9_4();
+        }
+        if (_readNumber == "T-T10-1")
+        {
+            readNumber = _readNumber;
+            TextT_T10_1();
+        }
+        if (_readNumber == "1-6-1")
+        {
+            readNumber = _readNumber;
+            Text1_6_1();
+        }
 
-    void Sand1_1_9()
-    {    
-        if(PlayerPrefs.GetInt("Language") == 0)
+        if (_readNumber == "1-6-2")
         {
-            readInformation = "I'm Nell, Nell the fox!";
+            readNumber = _readNumber;
+            Text1_6_2();
         }
-        if(PlayerPrefs.GetInt("Language") == 1)
+        if (_readNumber == "1-6-3")
         {
-            readInformation = "我是诺尔，是只狐狸哦！";
+            readNumber = _readNumber;
+            Text1_6_3();
         }
-        if(PlayerPrefs.GetInt("Language") == 2)
+        //房間層面的文字內容(此指故事文字內容)
+        if (_readNumber == "1-6-4")
         {
-            readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
+            readNumber = _readNumber;
+            Text1_6_4();
         }
-        CancelImage();
-        nellImage[1].active = true;
-        text.text = "";
-        typeCount = 0;
-        readButton.active = false;
-        isType = true;
-    }
 
-    void Sand1_1_10()
-    {    
-        if(PlayerPrefs.GetInt("Language") == 0)
+        if (_readNumber == "1-6-5")
         {
-            readInformation = "Yeah... I can see that ... \nbut what I was trying to ask is your identity and the reason why you are here.";
+            readNumber = _readNumber;
+            Text1_6_5();
         }
-        if(PlayerPrefs.GetInt("Language") == 1)
+
+        //房間層面的文字內容(此指遊戲系統文字內容)
+        if (_readNumber == "1-6A-1")
         {
-            readInformation = "那个我倒是看得出来……\n我想问的是你的身份，以及你为什么来这个岛上啦。";
+            readNumber = _readNumber;
+            Text1_6A_1();
         }
-        if(PlayerPrefs.GetInt("Language") == 2)
+        if (_readNumber == "1-6B-1")
         {
-            readInformation = "あの男は前にいる。彼はたくさんの弾薬を持っている。注意してください。";
+            readNumber = _readNumber;
+            Text1_6B_1();
         }
-        CancelImage();
-        nellImage[21].active = true;
-        text.text = "";
-        typeCount = 0;
-        readButton.active = false;
-        isType = true;
+        if (_readNumber == "1-6C-1")
+        {
+            readNumber = _readNumber;
+            Text1_6C_1();
+        }
+        //房間層面的文字內容(此指玩家遊玩遊戲系統當中有重複概念內容的文字)
+        if (_readNumber == "1-6-T1")
+        {
+            readNumber = _readNumber;
+            Text1_6T_1();
+        }
+        if (_readNumber == "1-6-E1")
+        {
+            readNumber = _readNumber;
+            Text1_6_E1();
+        }
+        if (_readNumber == "1-6-E15")
+        {
+            readNumber = _readNumber;
+            Text1_6_E15();
+        }
+        if (_readNumber == "1-6-E16")
+        {
+            readNumber = _readNumber;
+            Text1_6_E16();
+        }
+        if (_readNumber == "1-6-E17")
+        {
+            readNumber = _readNumber;
+            Text1_6_E17();
+        }
+        if (_readNumber == "1-6-E18")
+        {
+            readNumber = _readNumber;
+            Text1_6_E18();
+        }
+        if (_readNumber == "1-6-E28")
+        {
+            readNumber = _readNumber;
+            Text1_6_E28();
+        }
     }
-    #endregion
 }
