@@ -785,7 +785,7 @@ public class MouseScript : MonoBehaviour
             isShoot = true;
             specialObject[1].GetComponent<MouseScript>().isShoot = false;
             Invoke("Action1008End", 3);
-            ((SpriteRenderer)animX.GetComponent<SpriteRenderer>()).DOFade(1, 3);
+            animX.GetComponent<SpriteRenderer>().DOFade(1, 3);
         }
     }
     void Action1008End()
@@ -797,7 +797,7 @@ public class MouseScript : MonoBehaviour
             specialObject[1].GetComponent<MouseScript>().blackMouseActiveTime = 1;
             appleAmmoCount = 0;
             Invoke("Action1008Pre", 5);
-            ((SpriteRenderer)animX.GetComponent<SpriteRenderer>()).DOFade(0, 5);
+            animX.GetComponent<SpriteRenderer>().DOFade(0, 5);
         }
     }
 
