@@ -95,12 +95,12 @@ public class StageSystemScript1_3 : MonoBehaviour
     {
         for (int i = 0; i < 20; i++)
         {
-            rocket[i] = (GameObject)Instantiate(rocketObj, new Vector3(-20, 100, 0), Quaternion.identity); // ロケットをインタンス化させて管理
+            rocket[i] = Instantiate(rocketObj, new Vector3(-20, 100, 0), Quaternion.identity); // ロケットをインタンス化させて管理
             rocket[i].transform.parent = rocketGroup.transform;
         }
         for (int i = 0; i < 50; i++)
         {
-            fireRocket[i] = (GameObject)Instantiate(fireRocketObj, new Vector3(-20, 100, 0), Quaternion.identity); // ロケットをインタンス化させて管理
+            fireRocket[i] = Instantiate(fireRocketObj, new Vector3(-20, 100, 0), Quaternion.identity); // ロケットをインタンス化させて管理
             fireRocket[i].transform.parent = rocketGroup.transform;
         }
         // ●●●●●●●●●●●●●　以下は　BGMをシーン切り替え後も再生し続けるためのメソッド ●●●●●●●●●●●●●
