@@ -75,6 +75,8 @@ namespace Game.Tests
             PlayerPrefs.SetInt("StageClear1-3", 1);
             PlayerPrefs.SetInt("AchievementGet1-34", 1);
             PlayerPrefs.SetInt("nellTailNumber", 2);
+            PlayerPrefs.SetInt("Area1CoinCollect", 37);
+            PlayerPrefs.SetInt("Area1MouseDefeat", 12);
             SceneBuilder.With(scene.Add<SaveDataScript>("SaveData"), "createSaveDataScript", create);
             scene.Load();
 
@@ -84,6 +86,8 @@ namespace Game.Tests
             Assert.Equal(1, PlayerPrefs.GetInt("StageClear1-3"));
             Assert.Equal(1, PlayerPrefs.GetInt("AchievementGet1-34"));
             Assert.Equal(2, PlayerPrefs.GetInt("nellTailNumber"));
+            Assert.Equal(37, PlayerPrefs.GetInt("Area1CoinCollect"));
+            Assert.Equal(12, PlayerPrefs.GetInt("Area1MouseDefeat"));
             Assert.Equal(3, PlayerPrefs.GetInt("SaveData"));
         }
 

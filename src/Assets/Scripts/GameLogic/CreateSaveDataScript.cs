@@ -307,6 +307,10 @@ public class CreateSaveDataScript : MonoBehaviour
         //盾
         string _shield = "\"shield\":" + PlayerPrefs.GetInt("Shield-6") + ",\n";                 //因为随便一关都有盾所以可以读取小关卡
 
+        //区域收集
+        string _area1CoinCollect = "\"area1CoinCollect\":" + PlayerPrefs.GetInt("Area1CoinCollect") + ",\n";
+        string _area1MouseDefeat = "\"area1MouseDefeat\":" + PlayerPrefs.GetInt("Area1MouseDefeat") + ",\n";
+
         //地图路线
         string _stageRoadShow1_2 = "\"stageRoadShow1_2\":" + PlayerPrefs.GetInt("StageRoadShow1-2") + ",\n";
         string _stageRoadShow1_3 = "\"stageRoadShow1_3\":" + PlayerPrefs.GetInt("StageRoadShow1-3") + ",\n";
@@ -336,7 +340,7 @@ public class CreateSaveDataScript : MonoBehaviour
 
         string end = "\"end\":" + 0 + "\n}";
 
-        string saveData = json + CitySceneClear + _coin + stageClear + _shield + stageRoadShow + _achievementGet1 + storyComplete + _paperDoll + end;
+        string saveData = json + CitySceneClear + _coin + stageClear + _shield + _area1CoinCollect + _area1MouseDefeat + stageRoadShow + _achievementGet1 + storyComplete + _paperDoll + end;
 
         #region Debug
         try
@@ -506,7 +510,7 @@ public class CreateSaveDataScript : MonoBehaviour
         PlayerPrefs.SetInt("Shield", saveData.shield);
 
         PlayerPrefs.SetInt("Area1CoinCollect", saveData.area1CoinCollect);
-        PlayerPrefs.SetInt("Area1MouseDefeat", saveData.area1CoinCollect);
+        PlayerPrefs.SetInt("Area1MouseDefeat", saveData.area1MouseDefeat);
 
         PlayerPrefs.SetInt("StageRoadShow1-2", saveData.stageRoadShow1_2);
         PlayerPrefs.SetInt("StageRoadShow1-3", saveData.stageRoadShow1_3);

@@ -14,7 +14,7 @@ public class GameSaveData
     public int stageClear1_1, stageClear1_2, stageClear1_3, stageClear1_4, stageClear1_5, stageClear1_6;
     //盾
     public int shield;
-    public int area1CoinCollect;
+    public int area1CoinCollect, area1MouseDefeat;
     //地图路线
     public int stageRoadShow1_2, stageRoadShow1_3, stageRoadShow1_4, stageRoadShow1_5;
     //成就获取
