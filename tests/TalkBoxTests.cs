@@ -155,6 +155,20 @@ namespace Game.Tests
             Assert.False(box.readButton.activeSelf);
         }
 
+        // The shop guest greets Nell in English, then in Chinese once it is saved.
+        [Fact]
+        public void TheShopGuestGreetsNellInTheSavedLanguage()
+        {
+            var box = Box(out _, out _);
+            Open(box, "ShopGuest-1-1");
+            Host.Run(0.2f);
+            Assert.StartsWith("A newcomer? And", box.text.text);
+            PlayerPrefs.SetInt("Language", 1);
+            Open(box, "ShopGuest-1-1");
+            Host.Run(0.2f);
+            Assert.StartsWith("新来的？还是", box.text.text);
+        }
+
         // No Language key reads as 0, English, typed two letters a step; Chinese takes the box's second font.
         [Theory]
         [InlineData(-1, "There's certainly no way I can use the elevator", 20)]

@@ -896,11 +896,11 @@ public partial class TalkBoxGroupScript : MonoBehaviour
             //Talk:
             if (PlayerPrefs.GetInt("Language") == 0)
             {
-                readInformation = "Ein Neuankömmling? Ein Fuchs noch dazu! Es freut mich dich begrüßen zu dürfen! Du hattest sicher eine lange Reise, aber sie ist noch nicht ganz vorbei, oder? Wäre echt schade, dich gehen sehen zu müssen...";
+                readInformation = "A newcomer? And a fox, no less! It's a pleasure to welcome you! You must have come a long way, but your journey isn't quite over yet, is it? It would be a real shame to see you go...";
             }
             if (PlayerPrefs.GetInt("Language") == 1)
             {
-                readInformation = "Ein Neuankömmling? Ein Fuchs noch dazu! Es freut mich dich begrüßen zu dürfen! Du hattest sicher eine lange Reise, aber sie ist noch nicht ganz vorbei, oder? Wäre echt schade, dich gehen sehen zu müssen...";
+                readInformation = "新来的？还是只狐狸！很高兴能欢迎你！你一定走了很远的路吧，不过旅程还没有完全结束，对吗？要是看着你离开，那可真是太可惜了……";
             }
             if (PlayerPrefs.GetInt("Language") == 2)
             {
